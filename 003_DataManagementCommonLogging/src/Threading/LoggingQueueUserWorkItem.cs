@@ -1,0 +1,101 @@
+#region Using Directives
+
+using System;
+using System.Threading;
+using DataManagement.Common.Logging.Internal;
+
+#endregion Using Directives
+
+namespace DataManagement.Common.Logging.Threading
+{
+    #region LoggingQueueUserWorkItem
+
+    /// <summary>
+    /// Same as the ThreadPool.QueuesUserWorkItem except in the context of a threading message.
+    /// </summary>
+    public class LoggingQueueUserWorkItem
+    {
+        /// <summary>
+        /// Executes a user workitem.
+        /// </summary>
+        /// <param name="callBack">The user action.</param>
+        /// <param name="description">A description of thread result from QueueUserWorkItem</param>
+        /// <returns>
+        /// true if the action was successfully queued;
+        /// otherwise, false if the callback parameter is null
+        /// or if unable to queue it for execution.
+        /// </returns>
+        public static bool QueueUserWorkItem(WaitCallback callBack, string description)
+        {
+            return QueueUserWorkItem(callBack, null, description);
+        }
+
+        /// <summary>
+        /// Executes a user workitem.
+        /// </summary>
+        /// <param name="callBack">The user action.</param>
+        /// <param name="state">The state passed to the user action.</param>
+        /// <param name="description">A description of thread result from QueueUserWorkItem</param>
+        /// <returns>
+        /// true if the action was successfully queued;
+        /// otherwise, false if the callback parameter is null
+        /// or if unable to queue it for execution.
+        /// </returns>
+        public static bool QueueUserWorkItem(WaitCallback callBack, object state, string description)
+        {
+            if (callBack == null)
+            {
+                return false;
+            }
+
+            // The parent id and thread info are captured here on the queuing thread, because the
+            // pool thread runs with an empty message stack of its own.
+            var LocalState = new CallbackData();
+
+            // A null description falls back to the class name, so the thread info always carries a
+            // label.
+            LocalState.Description = (description == null) ? typeof(LoggingQueueUserWorkItem).Name : description;
+            LocalState.ParentMessageId = CurrentThread_LogMessageStack.Parent();
+            LocalState.ParentThreadInfo = CurrentThread_ParentAndCurrentThreadInfo.Get(LocalState.Description);
+            LocalState.WaitCallback = callBack;
+            LocalState.State = state;
+
+            // The wrapper callback gets the captured state, not the caller's state; the caller's
+            // state is handed on inside CallbackData.
+            return ThreadPool.QueueUserWorkItem(new WaitCallback(_InternalNewThreadCallback), LocalState);
+        }
+
+        private static void _InternalNewThreadCallback(object obj)
+        {
+            var LocalData         = obj as CallbackData;
+
+            // With no parent thread info, Set gets null, so the pool thread is still labelled with
+            // the description but has no parent link.
+            var ThreadingThreadInfo = (LocalData.ParentThreadInfo == null) ? null : LocalData.ParentThreadInfo.Current;
+
+            CurrentThread_ParentAndCurrentThreadInfo.Set(ThreadingThreadInfo, LocalData.Description);
+
+            // The parent id is pushed before the user callback runs, so every message the callback
+            // logs is grouped under the queuing thread's context.
+            if (LocalData.ParentMessageId.HasValue)
+            {
+                CurrentThread_LogMessageStack.Add(LocalData.ParentMessageId.Value);
+            }
+
+            // Nothing is popped after the callback returns, so the pushed id stays on the pool
+            // thread's stack when that thread runs later work.
+            LocalData.WaitCallback(LocalData.State);
+        }
+
+        private class CallbackData
+        {
+            public ParentAndCurrentThreadInfo ParentThreadInfo { get; set; }
+            public Guid?       ParentMessageId;
+            public string      Description { get; set; }
+            public WaitCallback  WaitCallback;
+            public object      State;
+        }
+    }
+
+    #endregion LoggingQueueUserWorkItem
+}
