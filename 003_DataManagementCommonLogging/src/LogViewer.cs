@@ -30,7 +30,7 @@ namespace DataManagement.Common.Logging
 		{
 			internal LaunchResult(MessageViewer.LaunchResult res)
 			{
-				Status = res.Status;
+				Status = (LaunchResultType)res.Status;
 				Exception = res.Exception;
 			}
 			public LaunchResultType Status {get; private set;}

@@ -14,7 +14,7 @@ using System.Text;
 using System.Diagnostics;
 using System.Timers;
 using DataManagement.Common.Messaging;
-using Utils = DataManagement.Common.Messaging.Utils;
+using MessagingUtils = DataManagement.Common.Messaging.Utils;
 
 
 namespace DataManagement.Common.Logging
@@ -237,7 +237,7 @@ namespace DataManagement.Common.Logging
                     sb.Append("MessageType="     + this.MessageType.ToString());
                     sb.Append(";");
 
-                    if (! Utils.StringExtensions.IsNullOrWhiteSpace(this.SubCategory))
+                    if (! MessagingUtils.StringExtensions.IsNullOrWhiteSpace(this.SubCategory))
                     {
                         sb.Append("SubCategory="     + this.SubCategory);
                         sb.Append(";");
@@ -394,7 +394,7 @@ namespace DataManagement.Common.Logging
                 var enabledStatus = EnabledStatus.False;
 
                 var enabled = ConfigurationManager.AppSettings.Get(Constants.LoggingServiceCfg_Enabled);
-                if (Utils.StringExtensions.IsNullOrWhiteSpace(enabled) == false)
+                if (MessagingUtils.StringExtensions.IsNullOrWhiteSpace(enabled) == false)
                 {
                     if (string.Compare(enabled.Trim(), "1", true) == 0)
                     {
@@ -430,7 +430,7 @@ namespace DataManagement.Common.Logging
                 var machines = new HashSet<string>();
 
                 var machineNames = ConfigurationManager.AppSettings.Get(Constants.LoggingServiceCfg_ServiceMachine);
-                if (Utils.StringExtensions.IsNullOrWhiteSpace(machineNames) == false)
+                if (MessagingUtils.StringExtensions.IsNullOrWhiteSpace(machineNames) == false)
                 {
                     var elems = machineNames.Split(';');
                     foreach (string elem in elems)
@@ -450,7 +450,7 @@ namespace DataManagement.Common.Logging
             get
             {
                 var logFile = ConfigurationManager.AppSettings.Get(Constants.LoggingServiceCfg_LogFile);
-                if (Utils.StringExtensions.IsNullOrWhiteSpace(logFile))
+                if (MessagingUtils.StringExtensions.IsNullOrWhiteSpace(logFile))
                 {
                     logFile = String.Empty;
                 }
@@ -474,7 +474,7 @@ namespace DataManagement.Common.Logging
                 var serializeProperties       = false;
                 var serializeProps            = ConfigurationManager.AppSettings.Get(Constants.LoggingServiceCfg_SerializeProperties);
 
-                if (Utils.StringExtensions.IsNullOrWhiteSpace(serializeProps) == false)
+                if (MessagingUtils.StringExtensions.IsNullOrWhiteSpace(serializeProps) == false)
                 {
                     var values                = serializeProps.Trim().Split(',');
                     if (values != null && values.Length >= 1)
@@ -529,7 +529,7 @@ namespace DataManagement.Common.Logging
             get
             {
                 var exePath = ConfigurationManager.AppSettings.Get(Constants.LoggingServiceCfg_ViewerExePath);
-                if (Utils.StringExtensions.IsNullOrWhiteSpace(exePath))
+                if (MessagingUtils.StringExtensions.IsNullOrWhiteSpace(exePath))
                 {
                     exePath = Constants.LoggingDefaultViewerExeName;
                 }
@@ -550,7 +550,7 @@ namespace DataManagement.Common.Logging
             {
                 var retVal = false;
                 var val = ConfigurationManager.AppSettings.Get(Constants.LoggingServiceCfg_ViewerAcceptLocalMessagesOnly);
-                if (!Utils.StringExtensions.IsNullOrWhiteSpace(val))
+                if (!MessagingUtils.StringExtensions.IsNullOrWhiteSpace(val))
                 {
                     if (Boolean.TryParse(val.Trim(), out retVal) == false)
                     {
@@ -568,7 +568,7 @@ namespace DataManagement.Common.Logging
             {
                 var retVal = MessageReceptionService.DefaultPort;
                 var val = ConfigurationManager.AppSettings.Get(Constants.LoggingServiceCfg_ViewerPort);
-                if (!Utils.StringExtensions.IsNullOrWhiteSpace(val))
+                if (!MessagingUtils.StringExtensions.IsNullOrWhiteSpace(val))
                 {
                     // A failed TryParse sets retVal to 0, so the default port is put back here. A
                     // number that parses is used as it is, with no range check.
@@ -588,7 +588,7 @@ namespace DataManagement.Common.Logging
             {
                 var retVal = false;
                 var val = ConfigurationManager.AppSettings.Get(Constants.LoggingServiceCfg_ViewerExeAutoLaunch);
-                if (!Utils.StringExtensions.IsNullOrWhiteSpace(val))
+                if (!MessagingUtils.StringExtensions.IsNullOrWhiteSpace(val))
                 {
                     if (Boolean.TryParse(val.Trim(), out retVal) == false)
                     {
@@ -923,7 +923,7 @@ namespace DataManagement.Common.Logging
                             // Any status other than a successful launch attempt is written to the
                             // log file. Logging itself stays enabled even when the viewer does not
                             // start.
-                            if (launchResult.Status != LogViewer.LaunchResult.ResultStatus.ProcessLaunchAttemptSucceeded)
+                            if (launchResult.Status != LogViewer.LaunchResultType.Success)
                             {
                                 var errMess = launchResult.Status.ToString();
                                 if (launchResult.Exception != null)
@@ -1201,7 +1201,7 @@ namespace DataManagement.Common.Logging
             // For example, a start time of 10:00:00.000 UTC with 1.5 s elapsed gives an end
             // timestamp of 10:00:01.500 UTC, unless endTimeUTC is passed.
             log.TimeStamp = endTimeUTC != null ? endTimeUTC.Value : timeStamp;
-            log.Message = Utils.StringExtensions.IsNullOrWhiteSpace(message) == true ? "End Log Message" : message;
+            log.Message = MessagingUtils.StringExtensions.IsNullOrWhiteSpace(message) == true ? "End Log Message" : message;
             log.Categories.Add(logMessCtxt.Category);
             if (eventType != null && eventType.HasValue)
             {
@@ -1286,9 +1286,9 @@ namespace DataManagement.Common.Logging
                 foreach (var extProp in mess.ExtendedProperties.Keys)
                 {
                     var val = mess.ExtendedProperties[extProp];
-                    if (val != null && val is Utils.PropertyValueObject == false && val is Utils.PropertyValueObjectComposite == false)
+                    if (val != null && val is MessagingUtils.PropertyValueObject == false && val is MessagingUtils.PropertyValueObjectComposite == false)
                     {
-                        newExtendedProps[extProp] = new Utils.PropertyValueObject(val);
+                        newExtendedProps[extProp] = new MessagingUtils.PropertyValueObject(val);
                     }
                     else
                     {

@@ -96,6 +96,9 @@ namespace DataManagement.Common.Messaging
         public bool IsMessagingEnabled { get { return m_iMessagingCfg.IsEnabled; } }
 
 
+        public string LogFile { get { return m_iMessagingCfg.LogFile; } }
+
+
         public bool SerializeProperties { get { return m_iMessagingCfg.SerializeProperties; } }
 
 

@@ -30,7 +30,7 @@ namespace DataManagement.Common.Logging.Threading
             // another reports the thread that built it.
             Description = (description == null) ? GetType().Name : description;
             ParentThreadCurrentBeginMessageId  = CurrentThread_LogMessageStack.Parent();
-            ParentThreadInfo = CurrentThread_ParentAndCurrentThreadInfo.Get(Description);
+            ParentThreadInfo = CurrentThread_ParentAndCurrentThreadInfo.Get();
 
             this.DoWork += LoggingBackgroundWorker_DoWork;
 

@@ -56,7 +56,7 @@ namespace DataManagement.Common.Logging.Threading
             // label.
             LocalState.Description = (description == null) ? typeof(LoggingQueueUserWorkItem).Name : description;
             LocalState.ParentMessageId = CurrentThread_LogMessageStack.Parent();
-            LocalState.ParentThreadInfo = CurrentThread_ParentAndCurrentThreadInfo.Get(LocalState.Description);
+            LocalState.ParentThreadInfo = CurrentThread_ParentAndCurrentThreadInfo.Get();
             LocalState.WaitCallback = callBack;
             LocalState.State = state;
 

@@ -320,7 +320,7 @@ namespace DataManagement.Common.Logging.TraceListener
                     // This error is logged through the Logger while inside listener setup. Because
                     // the initialized flag is already set, the nested call returns null rather
                     // than recursing.
-                    Logger.LogMessage("DataManagement.Common.Logging", GetType().Name, DispatchException.ToString(), TraceEventType.Error); 
+                    Logger.LogMessage("DataManagement.Common.Logging", GetType().Name, DispatchException.ToString(), TraceEventType.Error, 1, null, null); 
                 }
             }
 

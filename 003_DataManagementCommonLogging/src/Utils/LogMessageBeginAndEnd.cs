@@ -238,6 +238,11 @@ namespace DataManagement.Common.Logging.Utils
         /// <param name="messageId">The message identifier.</param>
         private void EndAndBeginNew( Guid? messageId )
         {
+            // Without a context (logging off, or the entry filtered out) there is nothing to end or
+            // to begin again.
+            if ( this.Context == null )
+                return;
+
             // The current entry is closed with the pending end settings before the context is
             // replaced. EndTime and EndProperties are not cleared, so values set for this end
             // entry also apply to the next one unless changed.

@@ -16,6 +16,7 @@ using System.Web;
 using DataManagement.Common.Logging.Internal;
 using DataManagement.Common.Messaging;
 using DataManagement.Common.Messaging.Utils;
+using Message = System.ServiceModel.Channels.Message;
 
 namespace DataManagement.Common.Logging.Utils
 {
