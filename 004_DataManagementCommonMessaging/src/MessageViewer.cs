@@ -87,7 +87,7 @@ namespace DataManagement.Common.Messaging
         public LaunchResult Launch()
         {
             if (!IsMessagingEnabled()) { return new LaunchResult(LaunchResultType.LoggingNotEnabled); }
-            if (System.Web.Hosting.HostingEnvironment.IsHosted) { return new LaunchResult(LaunchResultType.CannotLaunchFromWebApplication); }
+            if (string.Equals(Path.GetFileName(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile), "web.config", StringComparison.OrdinalIgnoreCase)) { return new LaunchResult(LaunchResultType.CannotLaunchFromWebApplication); }
             if (!File.Exists(m_exePath)) { return new LaunchResult(LaunchResultType.ViewerExeNotFound); }
             if (IsRunning()) { return new LaunchResult(LaunchResultType.AlreadyLaunched); }
 
