@@ -13,6 +13,19 @@ using DataManagement.Common.Messaging;
 
 namespace LoggingExample
 {
+    /// <summary>
+    /// A logging context object: calls of its [LogMethod] methods are logged.
+    /// </summary>
+    public class Calculator : LoggingContextObject
+    {
+        [LogMethod("Example", "Calculator", 1)]
+        public int Add(int a, int b)
+        {
+            Logger.LogInformation("Adding inside the call");
+            return a + b;
+        }
+    }
+
     internal static class Program
     {
         private static void Main()
@@ -58,6 +71,10 @@ namespace LoggingExample
                 Logger.LogInformation("Under CurrentThread's message id");
             }
             Logger.LogMessageEnd(outer, "Outer done");
+
+            // Method interception: begin and end messages around each call, what it logs nested inside.
+            var calculator = new Calculator();
+            Console.WriteLine("Calculator: 2 + 3 = " + calculator.Add(2, 3));
 
             // The logger factory.
             LogManager.GetLogger(typeof(Program)).Warn("From the logger factory");

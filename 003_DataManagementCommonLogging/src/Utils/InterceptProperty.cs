@@ -6,9 +6,9 @@ namespace DataManagement.Common.Logging.Utils
 {
     /// <summary>
     /// The context property that the logging attribute contributes: it puts an InterceptSink in
-    /// front of each object of the context, so the object's intercept attributes run around its calls.
+    /// front of the calls into the context (each logging context object has a context of its own), so the object's intercept attributes run around its calls.
     /// </summary>
-    internal sealed class InterceptProperty : IContextProperty, IContributeObjectSink
+    internal sealed class InterceptProperty : IContextProperty, IContributeServerContextSink
     {
         private readonly Type m_activationType;
 
@@ -17,7 +17,7 @@ namespace DataManagement.Common.Logging.Utils
             m_activationType = activationType;
         }
 
-        public IMessageSink GetObjectSink(MarshalByRefObject obj, IMessageSink nextSink)
+        public IMessageSink GetServerContextSink(IMessageSink nextSink)
         {
             return new InterceptSink(nextSink, m_activationType);
         }

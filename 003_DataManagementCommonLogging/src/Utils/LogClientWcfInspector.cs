@@ -30,7 +30,7 @@ namespace DataManagement.Common.Logging.Utils
         {
             try
             {
-                string logClientWcfExtType = Logger.ServerWcfExtType;
+                string logClientWcfExtType = Logger.ClientWcfExtType;
 
                 if (logClientWcfExtType.IsNullOrWhiteSpace() == false)
                 {

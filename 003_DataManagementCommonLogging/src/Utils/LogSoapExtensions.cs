@@ -488,7 +488,7 @@ namespace DataManagement.Common.Logging.Utils
             {
                 // This uses the same "TypeName,AssemblyName" format as the server side. A failure
                 // only disables the WSE extension.
-                string str = Logger.ServerWseExtType;
+                string str = Logger.ClientWseExtType;
                 if (!str.IsNullOrWhiteSpace())
                 {
                     var ns = str.Split(',');

@@ -686,6 +686,7 @@ namespace DataManagement.Common.Logging.Utils
                             }
 
                             operation.ParameterInspectors.Add(serverWcfMessageInspector);
+                            ParameterInspectingInvoker.InstallWhereNeeded(operation);
                         }
                     }
                 }

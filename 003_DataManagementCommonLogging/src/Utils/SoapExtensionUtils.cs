@@ -45,9 +45,10 @@ namespace DataManagement.Common.Logging.Utils
 
             // workaround: SoapExtensionTypeCollections are read-only after the collection had been fetched first
             // but we only want to modify the element collection, not replace complete configuration object
+            // (the field is the .NET Framework's own; Mono has none, and its collection is not read-only)
             typeof(ConfigurationElementCollection)
                 .GetField("bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(webServicesSection.SoapExtensionTypes, false);
+                ?.SetValue(webServicesSection.SoapExtensionTypes, false);
 
             // The type is added to the collection while its read-only flag is cleared, between the
             // flag being unset and set again below.

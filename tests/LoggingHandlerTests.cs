@@ -1,0 +1,115 @@
+using System;
+using System.Linq;
+using System.ServiceModel;
+using System.Threading;
+using DataManagement.Common.Logging;
+using DataManagement.Common.Logging.Utils;
+using DataManagement.Common.Messaging;
+using Xunit;
+
+namespace Tests
+{
+    public class Intercepted : LoggingContextObject
+    {
+        [LogMethod("Test", "Intercepted", 1)]
+        public int Twice(int value, string tag)
+        {
+            Logger.LogInformation("inside " + tag);
+            return value * 2;
+        }
+
+        [LogMethod("Test", "Intercepted", 1)]
+        public string CurrentSynchronizationContext()
+        {
+            return SynchronizationContext.Current.GetType().Name;
+        }
+    }
+
+    [ServiceContract]
+    public interface IEchoService
+    {
+        [OperationContract]
+        string Echo(string text, string password);
+
+        [OperationContract]
+        void Fail();
+    }
+
+    public class EchoService : IEchoService
+    {
+        public string Echo(string text, string password)
+        {
+            Logger.LogInformation("echo " + text);
+            return text;
+        }
+
+        public void Fail()
+        {
+            throw new InvalidOperationException("failed on purpose");
+        }
+    }
+
+    [Collection("Logging")]
+    public class LoggingHandlerTests
+    {
+        [Fact]
+        public void InterceptedCallsAreLoggedAroundWhatTheyLog()
+        {
+            string tag = Guid.NewGuid().ToString();
+            var intercepted = new Intercepted();
+            Assert.Equal(8, intercepted.Twice(4, tag));
+
+            var all = LoggingTests.AllMessages();
+            var inside = all.OfType<Message>().Single(m => m.DisplayMessage == "inside " + tag);
+            var call = all.OfType<Message>().Single(m => m.Id == inside.ParentId);
+            Assert.Equal("Twice", call.DisplayMessage);
+            Assert.Equal(tag, call.Props["InArgs"].Properties.Single(p => p.Key == "tag").Value.Value);
+            Assert.Contains(all, m => m is MessageEnd && m.Id == call.Id);
+        }
+
+        [Fact]
+        public void CallsRunWithTheContextsSynchronizationContextAndRestoreTheCallers()
+        {
+            var intercepted = new Intercepted();
+            var previous = SynchronizationContext.Current;
+            Assert.Equal("ContextSynchronizationContext", intercepted.CurrentSynchronizationContext());
+            Assert.Same(previous, SynchronizationContext.Current);
+        }
+
+        [Fact]
+        public void WcfCallsAreLoggedOnBothSidesWithMaskedPasswordsAndFaults()
+        {
+            string tag = Guid.NewGuid().ToString("N");
+            string address = "http://127.0.0.1:48641/Echo";
+            using (var host = new ServiceHost(typeof(EchoService), new Uri(address)))
+            {
+                host.AddServiceEndpoint(typeof(IEchoService), new BasicHttpBinding(), "");
+                host.Description.Behaviors.Add(new LogServerWcfExtension());
+                host.Open();
+                var factory = new ChannelFactory<IEchoService>(new BasicHttpBinding(), new EndpointAddress(address));
+                factory.Endpoint.Behaviors.Add(new LogClientWcfExtension());
+                var client = factory.CreateChannel();
+                Assert.Equal(tag, client.Echo(tag, "secret"));
+                Assert.ThrowsAny<FaultException>(() => client.Fail());
+                factory.Abort();
+            }
+
+            var all = LoggingTests.AllMessages();
+            var inner = all.OfType<Message>().Single(m => m.DisplayMessage == "echo " + tag);
+            var server = all.OfType<Message>().Single(m => m.Id == inner.ParentId);
+            var clientCall = all.OfType<Message>().Single(m => m.Id == server.ParentId);
+            Assert.Equal("WCFService", server.Category);
+            Assert.Equal(address, server.Props["Url"].Value);
+            var args = server.Props["InArgs"].Properties.ToDictionary(p => p.Key, p => p.Value.Value);
+            Assert.Equal(tag, args["text"]);
+            Assert.Equal("<hidden>", args["password"]);
+            Assert.Equal("WCFServiceCall", clientCall.Category);
+            Assert.Equal("Echo", clientCall.DisplayMessage);
+
+            var failed = all.OfType<Message>().Last(m => m.Category == "WCFService" && m.DisplayMessage == "Fail");
+            var failedEnd = all.OfType<MessageEnd>().Single(m => m.Id == failed.Id);
+            Assert.Equal(System.Diagnostics.TraceEventType.Error, failedEnd.Severity);
+            Assert.Contains("failed on purpose", failedEnd.Props["Exception"].Value);
+        }
+    }
+}
