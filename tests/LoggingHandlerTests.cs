@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.Threading;
@@ -108,8 +110,37 @@ namespace Tests
 
             var failed = all.OfType<Message>().Last(m => m.Category == "WCFService" && m.DisplayMessage == "Fail");
             var failedEnd = all.OfType<MessageEnd>().Single(m => m.Id == failed.Id);
-            Assert.Equal(System.Diagnostics.TraceEventType.Error, failedEnd.Severity);
+            Assert.Equal(TraceEventType.Error, failedEnd.Severity);
             Assert.Contains("failed on purpose", failedEnd.Props["Exception"].Value);
+        }
+
+        /// <summary>
+        /// The SOAP example hosts its ASMX service in an ASP.NET domain, which changes the calling
+        /// domain's configuration under Mono, so it runs in a process of its own here.
+        /// </summary>
+        [Fact]
+        public void SoapCallsAreLoggedOnBothSidesWithMaskedPasswordsAndFaults()
+        {
+            string dir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../examples/LoggingSoap/bin/Debug/net48"));
+            var start = new ProcessStartInfo("mono", "LoggingSoapExample.exe 48651") { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true };
+            using (var example = Process.Start(start))
+            {
+                Assert.Contains("SignIn: token-alice", example.StandardOutput.ReadToEnd());
+                example.WaitForExit();
+            }
+
+            var clientLog = new MessageLogReader(Path.Combine(dir, "client.log")).ReadMessages();
+            var call = clientLog.OfType<Message>().Single(m => m.Category == "WebServiceCall" && m.DisplayMessage == "SignIn");
+            Assert.Equal("<hidden>", call.Props["InArgs"].Properties.Single(p => p.Key == "password").Value.Value);
+            var failed = clientLog.OfType<Message>().Single(m => m.Category == "WebServiceCall" && m.DisplayMessage == "Fail");
+            Assert.Equal(TraceEventType.Error, clientLog.OfType<MessageEnd>().Single(m => m.Id == failed.Id).Severity);
+
+            var serverLog = new MessageLogReader(Path.Combine(dir, "server.log")).ReadMessages();
+            var served = serverLog.OfType<Message>().Single(m => m.Category == "WebService" && m.ParentId == call.Id);
+            Assert.Equal("<hidden>", served.Props["InArgs"].Properties.Single(p => p.Key == "password").Value.Value);
+            Assert.Contains(serverLog.OfType<Message>(), m => m.DisplayMessage == "Signing in alice" && m.ParentId == served.Id);
+            var servedFail = serverLog.OfType<Message>().Single(m => m.Category == "WebService" && m.DisplayMessage == "Fail");
+            Assert.Equal(TraceEventType.Error, serverLog.OfType<MessageEnd>().Single(m => m.Id == servedFail.Id).Severity);
         }
     }
 }

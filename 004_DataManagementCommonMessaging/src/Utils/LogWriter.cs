@@ -6,7 +6,7 @@ namespace DataManagement.Common.Messaging.Utils
 {
     /// <summary>
     /// Text writer of a log file. The file is opened at the first write, shared for reading, and
-    /// every line is flushed at once so a reader sees it. Failures return false instead of throwing.
+    /// every line is flushed at once so a reader sees it, and written at the file's end. Failures return false instead of throwing.
     /// </summary>
     public class LogWriter : IDisposable
     {
@@ -60,6 +60,8 @@ namespace DataManagement.Common.Messaging.Utils
             {
                 try
                 {
+                    // Other writers may append to the same file (MessageDispatchService.LogMessage).
+                    m_writer.BaseStream.Seek(0, SeekOrigin.End);
                     if (newLine) { m_writer.WriteLine(val); } else { m_writer.Write(val); }
                     return true;
                 }
