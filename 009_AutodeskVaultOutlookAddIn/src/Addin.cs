@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Forms;
-using Outlook = Microsoft.Office.Interop.Outlook;
-using Office = Microsoft.Office.Core;
 using System.Reflection;
 
 using Autodesk.Vault.Outlook.AddIn.Utils;
@@ -12,6 +10,8 @@ using Autodesk.DataManagement.Client.Framework.Forms;
 
 namespace Autodesk.Vault.Outlook.AddIn
 {
+    using Outlook = Microsoft.Office.Interop.Outlook;
+    using Office = Microsoft.Office.Core;
     /// <summary>
     /// Entrance of Vault-Outlook integration add-in
     /// </summary>

@@ -120,8 +120,8 @@ namespace Autodesk.Vault.Outlook.AddIn.Application
         {
             try
             {
-                // Update afterwards does nothing when the connection is gone, so paths and data
-                // from the previous session stay in VaultAppManager.
+                // Update afterwards marks the add-in signed out when the connection is gone; paths and
+                // data from the previous session stay in VaultAppManager.
                 LoginManager.Instance.SignOut(bReLogin);
                 Update();
                 return true;
@@ -138,7 +138,7 @@ namespace Autodesk.Vault.Outlook.AddIn.Application
         /// </summary>
         private void Update()
         {
-            // Without an open connection nothing is changed.
+            // Without an open connection the add-in is marked signed out and nothing else changes.
             if (VDFConnection != null && VDFConnection.IsConnected)
             {
                 const string OUTLOOKPREFERENCES = @"\Autodesk\Microsoft Outlook\Mapping";
@@ -190,6 +190,10 @@ namespace Autodesk.Vault.Outlook.AddIn.Application
                     VaultAppManager.Instance.PreferenceFilePath,
                     typeof(SerializableDictionary<string, string>),
                     System.Text.UnicodeEncoding.Unicode) as SerializableDictionary<string, string>;
+            }
+            else
+            {
+                VaultAppManager.Instance.IsLoggedIn = false;
             }
         }
 

@@ -176,7 +176,7 @@ namespace Autodesk.Vault.Outlook.AddIn.Dialogs
             // display path, not by EntryID.
             if (existingItems.Length > 0)
             {
-                string message = string.Format(Resource.Mapping_Error_OutlookFolder, targetMapiFolderName);
+                string message = string.Format(Resource.Error_OutlookFolder_Exists, targetMapiFolderName);
                 Library.ShowMessage(message, Resource.Caption_Mapping_Warning, ButtonConfiguration.Warning);
                 return;
             }

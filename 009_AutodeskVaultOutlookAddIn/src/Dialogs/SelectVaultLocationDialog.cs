@@ -169,7 +169,7 @@ namespace Autodesk.Vault.Outlook.AddIn.Dialogs
             Services.Folder parentFolder = (Services.Folder)parentNode.Tag;
             if (parentFolder != null)
             {
-                Services.Folder[] folders = VaultServices.GetFolders(parentFolder, false);
+                Services.Folder[] folders = VaultServices.GetFolders(parentFolder, false).ToArray();
                 foreach (Services.Folder childFolder in folders)
                 {
                     if (InvalidTreeNode(childFolder, parentNode))

@@ -1,11 +1,11 @@
 using System;
 using Autodesk.Vault.Outlook.AddIn.Utils;
-using Outlook = Microsoft.Office.Interop.Outlook;
 
 using StringResources = Autodesk.Vault.Outlook.AddIn.Resources.Resource;
 
 namespace Autodesk.Vault.Outlook.AddIn.Objects
 {
+    using Outlook = Microsoft.Office.Interop.Outlook;
     public class OutlookAttachment : IDisposable, IOutlookObject
     {
         public OutlookAttachment(Outlook.Attachment attachment)

@@ -158,6 +158,13 @@ namespace Autodesk.Vault.Outlook.AddIn.Utils
                     break;
                 }
             }
+            // No queued folder resolves: the items can't be checked in, and the timer goes on.
+            if (vaultFolder == null)
+            {
+                itemsTobeProcessed.Clear();
+                timerProcessor.StopProcessing();
+                return;
+            }
             // Folder paths are compared case-insensitively, matching how the vault treats paths.
             var matchedDict = itemsTobeProcessed.Where(f => f.Value.Equals(vaultFolder.FullName,StringComparison.OrdinalIgnoreCase)).ToDictionary(x => x.Key, x => x.Value);
             var unmatchedDict = itemsTobeProcessed.Where(f => !(f.Value.Equals(vaultFolder.FullName, StringComparison.OrdinalIgnoreCase))).ToDictionary(x => x.Key, x => x.Value);
@@ -200,7 +207,7 @@ namespace Autodesk.Vault.Outlook.AddIn.Utils
             {
                 return item.GetType().InvokeMember(propName,
                             BindingFlags.GetField | BindingFlags.GetProperty
-                            | BindingFlags.Public, null, item, new object[0],
+                            | BindingFlags.Public | BindingFlags.Instance, null, item, new object[0],
                             CultureInfo.InvariantCulture) as string;
             }
             catch (Exception)
@@ -217,7 +224,7 @@ namespace Autodesk.Vault.Outlook.AddIn.Utils
                 // DateTime.MinValue.
                 return (DateTime)item.GetType().InvokeMember(propName,
                             BindingFlags.GetField | BindingFlags.GetProperty
-                            | BindingFlags.Public, null, item, new object[0],
+                            | BindingFlags.Public | BindingFlags.Instance, null, item, new object[0],
                             CultureInfo.InvariantCulture);
             }
             catch (Exception)
@@ -233,7 +240,7 @@ namespace Autodesk.Vault.Outlook.AddIn.Utils
                 // A non-bool or missing property yields false.
                 return (bool)item.GetType().InvokeMember(propName,
                             BindingFlags.GetField | BindingFlags.GetProperty
-                            | BindingFlags.Public, null, item, new object[0],
+                            | BindingFlags.Public | BindingFlags.Instance, null, item, new object[0],
                             CultureInfo.InvariantCulture);
             }
             catch (Exception)
@@ -248,7 +255,7 @@ namespace Autodesk.Vault.Outlook.AddIn.Utils
             {
                 return item.GetType().InvokeMember(propName,
                             BindingFlags.GetField | BindingFlags.GetProperty
-                            | BindingFlags.Public, null, item, new object[0], CultureInfo.InvariantCulture);
+                            | BindingFlags.Public | BindingFlags.Instance, null, item, new object[0], CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -258,7 +265,7 @@ namespace Autodesk.Vault.Outlook.AddIn.Utils
 
         internal static void ReleaseComObject(object comObject)
         {
-            if (comObject != null)
+            if (comObject != null && Marshal.IsComObject(comObject))
             {
                 // Drops this wrapper's reference to the COM object so Outlook can release it.
                 Marshal.ReleaseComObject(comObject);
@@ -293,6 +300,41 @@ namespace Autodesk.Vault.Outlook.AddIn.Utils
 
         // unique event handler for addding Attachment to Vault.
         private static ItemsEvents_ItemAddEventHandler ItemAddEventHandler;
+
+        /// <summary>
+        /// Watches the Items of each mapped mail folder (ItemAdd, ItemRemove) in place of the
+        /// folders watched before. Nothing is watched while signed out.
+        /// </summary>
+        public static void RegisterItemAddEvents(NameSpace mapiNameSpace)
+        {
+            RemoveItemsEvents();
+            var mappingDict = VaultAppManager.Instance.MappingData;
+            if (mapiNameSpace == null || mappingDict == null || !VaultAppManager.Instance.IsLoggedIn)
+            {
+                return;
+            }
+
+            ItemAddEventHandler = ItemAdded;
+            ItemRemoveEventHandler = ItemRemoved;
+            foreach (string entryID in mappingDict.Keys)
+            {
+                if (entryID == SHOWREMOVEMESSAGE || entryID == SHOWCHECKINDIALOG)
+                {
+                    continue;
+                }
+                try
+                {
+                    Items items = mapiNameSpace.GetFolderFromID(entryID).Items;
+                    items.ItemAdd += ItemAddEventHandler;
+                    items.ItemRemove += ItemRemoveEventHandler;
+                    ItemsList.Add(items);
+                }
+                catch (COMException)
+                {
+                    // The mapped mail folder no longer exists.
+                }
+            }
+        }
 
         /// <summary>
         /// Event is triggered when a new item is added to a mapped folder.

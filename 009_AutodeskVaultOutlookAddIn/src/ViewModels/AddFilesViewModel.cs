@@ -10,6 +10,7 @@ using System.Windows;
 using System.IO;
 using Autodesk.DataManagement.Client.Framework.Forms.Currency;
 using System.Windows.Threading;
+using File = System.IO.File;
 
 
 namespace Autodesk.Vault.Outlook.AddIn.ViewModels

@@ -14,6 +14,39 @@ namespace Autodesk.DataManagement.Client.Framework.Forms
     public static partial class Library
     {
         /// <summary>
+        /// The application's help for the framework's dialogs; without one, their Help opens the
+        /// help by the dialog's own help id.
+        /// </summary>
+        public static Interfaces.ICustomHelpProvider CustomHelpProvider { get; set; }
+
+        /// <summary>
+        /// Shows the help of a framework dialog: through the application's provider where it
+        /// knows the id.
+        /// </summary>
+        internal static void ShowHelp(string helpId)
+        {
+            if (CustomHelpProvider != null && CustomHelpProvider.CanShowHelp(helpId, null))
+            {
+                CustomHelpProvider.ShowHelp(helpId, null);
+            }
+            else
+            {
+                global::Connectivity.Common.HelpManager.Instance.RedirectHelp(helpId, string.Empty);
+            }
+        }
+
+        public static DialogResult ShowMessage(string message, string caption, ButtonConfiguration buttons)
+        {
+            return MessageBox.Show(message, caption, MessageBoxButtons.OK,
+                                   buttons == ButtonConfiguration.Warning ? MessageBoxIcon.Warning : MessageBoxIcon.Information);
+        }
+
+        public static void ShowError(Exception exception, string caption)
+        {
+            MessageBox.Show(exception.Message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>
         /// Preferences by category and name, kept in ApplicationPreferences.xml in the user's
         /// application data folder. Set changes the values in memory; Save writes them, Load reads
         /// the file again and drops what was not saved.

@@ -1,0 +1,11 @@
+namespace Autodesk.DataManagement.Client.Framework.Forms.Currency
+{
+    /// <summary>
+    /// The buttons and icon of a framework message box.
+    /// </summary>
+    public enum ButtonConfiguration
+    {
+        Ok,
+        Warning
+    }
+}
