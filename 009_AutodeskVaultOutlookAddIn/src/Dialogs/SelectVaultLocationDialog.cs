@@ -255,6 +255,16 @@ namespace Autodesk.Vault.Outlook.AddIn.Dialogs
         /// </summary>
         public Services.Folder RootFolder { get; private set; }
 
+        // Mono's tree view drops its selection once the closed dialog's window is gone, so the
+        // selection is also kept when the dialog closes.
+        private Services.Folder m_closingSelection;
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            m_closingSelection = SelectFolder;
+            base.OnFormClosing(e);
+        }
+
         /// <summary>
         /// Fetched folder selected by the user in the Dialog
         /// </summary>
@@ -269,7 +279,7 @@ namespace Autodesk.Vault.Outlook.AddIn.Dialogs
                     return this.m_vaultFolderTreeView.SelectedNode.Tag as Services.Folder;
                 }
 
-                return null;
+                return m_closingSelection;
             }
         }
 
