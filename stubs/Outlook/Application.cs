@@ -100,7 +100,11 @@ namespace Microsoft.Office.Interop.Outlook
         {
             Name = name;
             FolderPath = (parent == null ? @"\" : parent.FolderPath) + @"\" + name;
-            EntryID = Guid.NewGuid().ToString("N").ToUpperInvariant();
+            // Stable from one run to the next, as the mail program's are: made from the folder's path.
+            using (var md5 = System.Security.Cryptography.MD5.Create())
+            {
+                EntryID = BitConverter.ToString(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(FolderPath))).Replace("-", string.Empty);
+            }
             Items = new Items(this);
         }
 
