@@ -40,6 +40,8 @@ namespace MailHost
         private static readonly AutoResetEvent s_picked = new AutoResetEvent(false);
         private static Outlook.MAPIFolder s_pickedFolder;
         private static Form s_mainWindow;
+        private static int s_depth;
+        private static readonly AutoResetEvent s_ready = new AutoResetEvent(false);
 
         [STAThread]
         private static void Main()
@@ -62,6 +64,10 @@ namespace MailHost
                 Console.WriteLine("Type 'help' for the commands.");
                 new Thread(ReadCommands) { IsBackground = true }.Start();
             };
+            System.Windows.Forms.Application.Idle += (s, e) =>
+            {
+                if (s_depth > 0 && System.Windows.Forms.Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Modal && f.DialogResult == DialogResult.None)) { s_ready.Set(); }
+            };
             System.Windows.Forms.Application.Run(s_mainWindow);
         }
 
@@ -80,6 +86,7 @@ namespace MailHost
             session.FolderPicker = () =>
             {
                 Console.WriteLine("The mail program asks for a mail folder: type 'pick <folder path>', or 'pick' to cancel.");
+                s_ready.Set();
                 s_picked.WaitOne();
                 return s_pickedFolder;
             };
@@ -114,13 +121,16 @@ namespace MailHost
                     s_mainWindow.Invoke(new Action(Quit));
                     return;
                 }
-                // Runs on the mail program's window thread; BeginInvoke keeps typing possible while
-                // a dialog that the command opens is shown.
+                // Runs on the mail program's window thread. The next command is read once every command
+                // is done, or once one waits for the person in a dialog that it opened.
                 s_mainWindow.BeginInvoke(new Action(() =>
                 {
+                    s_depth++;
                     try { Run(words[0], argument); }
                     catch (Exception ex) { Console.WriteLine("error: " + ex.Message); }
+                    if (--s_depth == 0) { s_ready.Set(); }
                 }));
+                s_ready.WaitOne();
             }
         }
 
