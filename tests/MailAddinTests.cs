@@ -65,7 +65,8 @@ namespace Tests
         {
             string output = Host("ribbon\npress buttonLogIn\nset m_userTextBox jdoe\nset m_passwordTextBox wrong\nclick m_okButton\ndialog\nclick OK\nclick m_cancelButton\nribbon\n" +
                                  "press buttonLogIn\nset m_userTextBox jdoe\nset m_passwordTextBox secret\nclick m_okButton\nribbon\npress buttonLogout\nribbon");
-            string[] ribbons = output.Split(new[] { "tabAutodeskVault" }, StringSplitOptions.None).Skip(1).ToArray();
+            // The first ribbon is the one shown at start-up.
+            string[] ribbons = output.Split(new[] { "tabAutodeskVault" }, StringSplitOptions.None).Skip(2).ToArray();
 
             Assert.Equal(4, ribbons.Length);
             Assert.Contains("Log In           visible=True  enabled=True", Button(ribbons[0], "buttonLogIn"));

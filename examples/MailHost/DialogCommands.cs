@@ -10,7 +10,7 @@ namespace MailHost
     {
         public static void Run(string command, string argument)
         {
-            Form dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+            Form dialog = TopDialog();
             if (dialog == null) { Console.WriteLine("no dialog is open (type 'help')"); return; }
 
             string[] words = argument.Split(new[] { ' ' }, 2);
@@ -66,6 +66,12 @@ namespace MailHost
                     return;
             }
             Console.WriteLine("can't " + command + " " + argument + " in " + dialog.Text);
+        }
+
+        /// <summary>The dialog on top, the one a person can use.</summary>
+        public static Form TopDialog()
+        {
+            return System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && f.DialogResult == DialogResult.None);
         }
 
         private static System.Collections.Generic.IEnumerable<Control> All(Control parent)

@@ -41,6 +41,7 @@ namespace MailHost
         private static Outlook.MAPIFolder s_pickedFolder;
         private static Form s_mainWindow;
         private static int s_depth;
+        private static int s_waitFor = int.MaxValue;
         private static readonly AutoResetEvent s_ready = new AutoResetEvent(false);
 
         [STAThread]
@@ -66,7 +67,7 @@ namespace MailHost
             };
             System.Windows.Forms.Application.Idle += (s, e) =>
             {
-                if (s_depth > 0 && System.Windows.Forms.Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Modal && f.DialogResult == DialogResult.None)) { s_ready.Set(); }
+                if (OpenDialogs() > s_waitFor) { s_waitFor = int.MaxValue; s_ready.Set(); }
             };
             System.Windows.Forms.Application.Run(s_mainWindow);
         }
@@ -114,6 +115,7 @@ namespace MailHost
                 {
                     s_pickedFolder = argument.Length == 0 ? null : FindFolder(argument);
                     s_picked.Set();
+                    s_ready.WaitOne();
                     continue;
                 }
                 if (words[0] == "quit")
@@ -125,13 +127,25 @@ namespace MailHost
                 // is done, or once one waits for the person in a dialog that it opened.
                 s_mainWindow.BeginInvoke(new Action(() =>
                 {
+                    int dialogs = OpenDialogs();
+                    s_waitFor = dialogs;
                     s_depth++;
                     try { Run(words[0], argument); }
                     catch (Exception ex) { Console.WriteLine("error: " + ex.Message); }
-                    if (--s_depth == 0) { s_ready.Set(); }
+                    s_depth--;
+                    // A command that closed a dialog is followed once the add-in opens the next one
+                    // or is done.
+                    if (s_depth == 0 || OpenDialogs() >= dialogs) { s_waitFor = int.MaxValue; s_ready.Set(); }
+                    else { s_waitFor = OpenDialogs(); }
                 }));
                 s_ready.WaitOne();
             }
+        }
+
+        /// <summary>The dialogs open for the person: shown, and not closing.</summary>
+        private static int OpenDialogs()
+        {
+            return System.Windows.Forms.Application.OpenForms.Cast<Form>().Count(f => f != s_mainWindow && f.Visible && f.DialogResult == DialogResult.None);
         }
 
         private static void Run(string command, string argument)
