@@ -141,5 +141,34 @@ namespace Tests
             Assert.Equal(1, output.Split(new[] { "Selected outlook email is removed." }, StringSplitOptions.None).Length - 1);
             Assert.Contains("no dialog is open", output);
         }
+    
+        [Fact]
+        public void NewMailInAMappedFolderIsQueuedForItsServerFolder()
+        {
+            var application = new Microsoft.Office.Interop.Outlook.Application();
+            var inbox = application.Session.AddFolder(application.Session.AddFolder(null, "Mailbox"), "Inbox");
+            var other = application.Session.AddFolder(null, "Other");
+            var manager = Autodesk.Vault.Outlook.AddIn.Application.VaultAppManager.Instance;
+            manager.MappingData = new Autodesk.Vault.Outlook.AddIn.Utils.SerializableDictionary<string, string> { { inbox.EntryID, "$/Mail" } };
+            manager.IsLoggedIn = true;
+            try
+            {
+                Autodesk.Vault.Outlook.AddIn.Utils.OutlookHelper.RegisterItemAddEvents(application.Session);
+                inbox.Items.Add(new Microsoft.Office.Interop.Outlook.MailItem { Subject = "queued" });
+                other.Items.Add(new Microsoft.Office.Interop.Outlook.MailItem { Subject = "not mapped" });
+
+                var queue = (System.Collections.IDictionary)typeof(Autodesk.Vault.Outlook.AddIn.Utils.OutlookHelper)
+                    .GetField("itemsTobeProcessed", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+                var queued = queue.Keys.Cast<Autodesk.Vault.Outlook.AddIn.Objects.OutlookItem>().ToList();
+                Assert.Equal(new[] { "queued" }, queued.Select(i => i.Subject));
+                Assert.Equal("$/Mail", queue[queued[0]]);
+                queue.Clear();
+            }
+            finally
+            {
+                manager.IsLoggedIn = false;
+                Autodesk.Vault.Outlook.AddIn.Utils.OutlookHelper.RegisterItemAddEvents(application.Session);
+            }
+        }
     }
 }
