@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Autodesk.DataManagement.Client.Framework.Forms.Currency;
@@ -83,9 +84,18 @@ namespace Autodesk.DataManagement.Client.Framework.Forms
                 }
             }
 
-            internal static void Remove(string categoryName, string prefName)
+            /// <summary>
+            /// Drops every preference of the category.
+            /// </summary>
+            internal static void RemoveCategory(string categoryName)
             {
-                lock (s_lock) { Values.Remove(Key(categoryName, prefName)); }
+                lock (s_lock)
+                {
+                    foreach (string key in Values.Keys.Where(k => k.StartsWith(categoryName + "/", StringComparison.Ordinal)).ToList())
+                    {
+                        Values.Remove(key);
+                    }
+                }
             }
 
             public static void Save()
@@ -141,16 +151,15 @@ namespace Autodesk.DataManagement.Client.Framework.Forms
         {
             internal const string Category = "Prompts";
             internal static readonly Dictionary<string, string> SessionAnswers = new Dictionary<string, string>();
-            internal static readonly Dictionary<string, PromptDefinition> Definitions = new Dictionary<string, PromptDefinition>();
 
+            /// <summary>
+            /// Forgets the answers remembered for this session and, unless sessionOnly, the stored ones.
+            /// </summary>
             public static void ResetConfigurations(bool sessionOnly)
             {
                 SessionAnswers.Clear();
                 if (sessionOnly) { return; }
-                foreach (string id in Definitions.Keys)
-                {
-                    ApplicationPreferences.Remove(Category, id);
-                }
+                ApplicationPreferences.RemoveCategory(Category);
                 ApplicationPreferences.Save();
             }
         }

@@ -1,10 +1,9 @@
 namespace Autodesk.DataManagement.Client.Framework.Forms.Currency
 {
     /// <summary>
-    /// A prompt whose answer can be remembered, known by its id.
+    /// A prompt whose answer can be remembered.
     /// </summary>
     public class PromptDefinition
     {
-        public string Id { get; set; }
     }
 }
