@@ -7,7 +7,6 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace Connectivity.CVC.Forms
 {

@@ -1,6 +1,5 @@
 using Connectivity.Common;
 using Connectivity.CVC.Forms;
-using Connectivity.CVC.Forms.Properties;
 
 namespace Connectivity.CVC.Forms
 {

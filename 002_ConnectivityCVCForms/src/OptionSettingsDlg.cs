@@ -92,11 +92,10 @@ namespace Connectivity.CVC.Forms
 						Text = 	ResourceUtil.GetString("SettingDlgTitle_CheckIn");
 						
 						m_keepCheckBox.Enabled = true;
-						if(m_bSupportDeleteLocalCopy)
-							m_deleteCheckBox.Enabled = true;
+						m_deleteCheckBox.Enabled = m_bSupportDeleteLocalCopy;
 
 						m_keepCheckBox.Checked = SuppressCheckInDialog.KeepCheckedOutSetting;
-						m_deleteCheckBox.Checked = SuppressCheckInDialog.DeleteWorkingCopy;
+						m_deleteCheckBox.Checked = m_bSupportDeleteLocalCopy && SuppressCheckInDialog.DeleteWorkingCopy;
 							// If both stored flags are true, keep wins. Delete is cleared here, so
 							// the check below finds it false.
 							if(m_keepCheckBox.Checked)
@@ -236,12 +235,12 @@ namespace Connectivity.CVC.Forms
 			}
 			else
 			{
-				if( m_dlgType == OptionSettingDlgType.CheckInDlg)
+				if( m_dlgType == OptionSettingDlgType.CheckInDlg && m_bSupportDeleteLocalCopy)
 				{
 					m_deleteCheckBox.Enabled = true;
 				}
-				// For the on-close dialog, delete is re-enabled only when deleting the local copy
-				// is supported.
+				// For either dialog, delete is re-enabled only when deleting the local copy is
+				// supported.
 				if(m_dlgType == OptionSettingDlgType.CheckInDlgOnFileClose && m_bSupportDeleteLocalCopy == true)
 				{
 					m_deleteCheckBox.Enabled = true;

@@ -33,6 +33,7 @@ namespace MailHost
                     break;
                 case "check":
                     if (control is CheckBox) { ((CheckBox)control).Checked = !((CheckBox)control).Checked; return; }
+                    if (control is RadioButton) { ((RadioButton)control).Checked = true; return; }
                     break;
                 case "set":
                     string text = words.Length > 1 ? words[1] : string.Empty;
@@ -42,7 +43,7 @@ namespace MailHost
                         combo.SelectedItem = combo.Items.Cast<object>().FirstOrDefault(i => i.ToString() == text);
                         return;
                     }
-                    if (control is TextBox) { control.Text = text; return; }
+                    if (control is TextBoxBase) { control.Text = text; return; }
                     break;
                 case "node":
                     var tree = All(dialog).OfType<TreeView>().FirstOrDefault();
@@ -86,6 +87,7 @@ namespace MailHost
         private static string Describe(Control c)
         {
             if (c is CheckBox) { return ((CheckBox)c).Checked ? "[x] " + c.Text : "[ ] " + c.Text; }
+            if (c is RadioButton) { return ((RadioButton)c).Checked ? "(o) " + c.Text : "( ) " + c.Text; }
             if (c is TextBox) { return ((TextBox)c).UseSystemPasswordChar ? "(password)" : "\"" + c.Text + "\""; }
             if (c is ComboBox) { var combo = (ComboBox)c; return "= " + combo.SelectedItem + "  of: " + string.Join(", ", combo.Items.Cast<object>()); }
             if (c is TreeView) { return string.Join(", ", Nodes(((TreeView)c).Nodes, "")) + (((TreeView)c).SelectedNode == null ? "" : "  selected: " + ((TreeView)c).SelectedNode.FullPath); }

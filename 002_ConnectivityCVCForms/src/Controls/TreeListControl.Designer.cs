@@ -128,7 +128,7 @@ namespace Connectivity.CVC.Forms.Controls
             // m_rbtTreeView
             // 
             resources.ApplyResources(this.m_rbtTreeView, "m_rbtTreeView");
-            this.m_rbtTreeView.Image = global::Connectivity.CVC.Forms.Properties.Resource.TreeView_16;
+            this.m_rbtTreeView.Image = global::Connectivity.CVC.Forms.Resource.TreeView_16;
             this.m_rbtTreeView.Name = "m_rbtTreeView";
             this.m_toolTip_Treelist.SetSuperTip(this.m_rbtTreeView, null);
             this.m_rbtTreeView.UseVisualStyleBackColor = true;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using Connectivity.CVC.Forms.Utils;
 using System.Drawing;
 using Connectivity.Common;
-using Connectivity.CVC.Forms.Properties;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 
@@ -28,10 +27,10 @@ namespace Connectivity.CVC.Forms.Controls
         private int m_nCheckOutFileCount = 1;
 
         private bool m_bIsLibraryFolder = false;
-        private Util.CheckedOutStatus m_CheckedOutStatus = Util.CheckedOutStatus.eCheckedIn;
+        private Util.CheckedOutStatus m_CheckedOutStatus = Util.CheckedOutStatus.eNotCheckedOut;
         private bool m_bDisabled = false;
         private bool m_bChecked = true;
-        private ViewOption m_viewMode = ViewOption.eTreeView;
+        private ViewOption m_viewMode = ViewOption.eListView;
         private VaultTreeListNode m_LatestVersionNode;
 
         private ContextMenuStrip m_singleFileFolderContextMenuStrip = null;
@@ -144,7 +143,7 @@ namespace Connectivity.CVC.Forms.Controls
                     m_CheckState = CheckState.Unchecked;
                     this.Checked = false;
                     break;
-                case Util.CheckedOutStatus.eCheckedIn:
+                case Util.CheckedOutStatus.eNotCheckedOut:
                 default:
                     m_bDisabled = false;
                     parentNode.Tag = CheckState.Checked;
@@ -193,20 +192,28 @@ namespace Connectivity.CVC.Forms.Controls
         {
             if (m_nCheckOutFileCount == 0)
             {
-                m_lbCheckOutFile.Text = Resource.TreeList_CheckoutNullFiles;
+                m_lbCheckOutFile.Text = FormatLabelText(Resource.TreeList_CheckoutNullFiles);
                 return;
             }
-            m_lbCheckOutFile.Text = Resource.TreeList_CheckOutSingleFile;
+            m_lbCheckOutFile.Text = FormatLabelText(Resource.TreeList_CheckOutSingleFile);
         }
 
         private void InitLabelText()
         {
             if (m_nCheckOutFileCount == 0)
             {
-                m_lbCheckOutFile.Text = Resource.TreeList_CheckoutNullFiles;
+                m_lbCheckOutFile.Text = FormatLabelText(Resource.TreeList_CheckoutNullFiles);
                 return;
             }
-            m_lbCheckOutFile.Text = Resource.TreeList_CheckOutSingleFile;
+            m_lbCheckOutFile.Text = FormatLabelText(Resource.TreeList_CheckOutSingleFile);
+        }
+
+        /// <summary>
+        /// Names the file and its folder in the label's text; empty until there is a file.
+        /// </summary>
+        private string FormatLabelText(string text)
+        {
+            return VaultNode == null ? string.Empty : string.Format(text, VaultNode.FileName, VaultNode.FolderPath);
         }
 
         /// <summary>

@@ -85,6 +85,18 @@ namespace Autodesk.DataManagement.Client.Framework.Forms
             }
 
             /// <summary>
+            /// The preferences of the category, by name.
+            /// </summary>
+            internal static Dictionary<string, string> GetCategory(string categoryName)
+            {
+                lock (s_lock)
+                {
+                    return Values.Where(v => v.Key.StartsWith(categoryName + "/", StringComparison.Ordinal))
+                                 .ToDictionary(v => v.Key.Substring(categoryName.Length + 1), v => v.Value);
+                }
+            }
+
+            /// <summary>
             /// Drops every preference of the category.
             /// </summary>
             internal static void RemoveCategory(string categoryName)

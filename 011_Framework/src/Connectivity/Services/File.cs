@@ -23,10 +23,19 @@ namespace Connectivity.Services.Document
     }
 
     /// <summary>
-    /// A file version as part of others.
+    /// A file version as part of others: one of a file's versions to choose from.
     /// </summary>
     public class FileVersion
     {
+        public FileVersion(File file)
+        {
+            File = file;
+        }
+
+        public File File { get; private set; }
+        public int VersionNumber { get { return File.VersionNumber; } }
+        public string Name { get { return File.Name; } }
+
         /// <summary>A file version that a checked-in file depends on.</summary>
         public class Dependency
         {
