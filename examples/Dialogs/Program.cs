@@ -112,6 +112,8 @@ namespace DialogsExample
 
         private static void ReadCommands()
         {
+            // The first command is for the dialog, once it is open.
+            while ((int)s_host.Invoke(new Func<int>(OpenDialogs)) == 0) { Thread.Sleep(50); }
             string line;
             while ((line = Console.ReadLine()) != null)
             {
@@ -130,6 +132,9 @@ namespace DialogsExample
                 // What the command changed is drawn before the person goes on.
                 s_host.Invoke(new Action(System.Windows.Forms.Application.DoEvents));
             }
+            if ((int)s_host.Invoke(new Func<int>(OpenDialogs)) == 0) { return; }
+            Console.WriteLine("(the input ended while a dialog was open)");
+            Environment.Exit(1);
         }
 
         private static int OpenDialogs()

@@ -32,8 +32,12 @@ namespace MailHost
                     if (control is IButtonControl) { ((IButtonControl)control).PerformClick(); return; }
                     break;
                 case "check":
-                    if (control is CheckBox) { ((CheckBox)control).Checked = !((CheckBox)control).Checked; return; }
-                    if (control is RadioButton) { ((RadioButton)control).Checked = true; return; }
+                    // As a person's click: a check box toggles, an option is chosen, and Click is raised.
+                    if (control is CheckBox || control is RadioButton)
+                    {
+                        typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+                        return;
+                    }
                     break;
                 case "set":
                     string text = words.Length > 1 ? words[1] : string.Empty;
@@ -86,7 +90,7 @@ namespace MailHost
 
         private static string Describe(Control c)
         {
-            if (c is CheckBox) { return ((CheckBox)c).Checked ? "[x] " + c.Text : "[ ] " + c.Text; }
+            if (c is CheckBox) { return (((CheckBox)c).Checked ? "[x] " : "[ ] ") + c.Text + (c.Enabled ? "" : " (disabled)"); }
             if (c is RadioButton) { return ((RadioButton)c).Checked ? "(o) " + c.Text : "( ) " + c.Text; }
             if (c is TextBox) { return ((TextBox)c).UseSystemPasswordChar ? "(password)" : "\"" + c.Text + "\""; }
             if (c is ComboBox) { var combo = (ComboBox)c; return "= " + combo.SelectedItem + "  of: " + string.Join(", ", combo.Items.Cast<object>()); }
