@@ -107,6 +107,13 @@ namespace Tests
         }
 
         [Fact]
+        public void TheDialogTextsComeFromThePartsResourcesAndAMissingOneShowsItsName()
+        {
+            Assert.Equal("Check In Options", ResourceUtil.GetString("SettingDlgTitle_CheckIn"));
+            Assert.Equal("Missing:{0} {1} {2} {3} {4} {5} {6} {7} {8} {9}", ResourceUtil.GetString("Missing"));
+        }
+
+        [Fact]
         public void TheGetCheckOutDialogShowsTheFileAsListOrTreeTicksItAndGivesBackTheChosenRevisionAndComment()
         {
             string[] rows = Run("checkout", "rows\ncheck m_rbtTreeView\nrows\nspace 2\nrows\nclickstate 2\nrows\n" +
