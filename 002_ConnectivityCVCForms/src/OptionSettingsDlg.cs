@@ -239,8 +239,8 @@ namespace Connectivity.CVC.Forms
 				{
 					m_deleteCheckBox.Enabled = true;
 				}
-				// For either dialog, delete is re-enabled only when deleting the local copy is
-				// supported.
+				// For the on-close dialog, delete is re-enabled only when deleting the local copy
+				// is supported.
 				if(m_dlgType == OptionSettingDlgType.CheckInDlgOnFileClose && m_bSupportDeleteLocalCopy == true)
 				{
 					m_deleteCheckBox.Enabled = true;

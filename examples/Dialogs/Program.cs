@@ -172,7 +172,7 @@ namespace DialogsExample
                 case "space":
                     if (tree == null) { break; }
                     tree.FocusedNode = Rows(tree.Nodes).ElementAt(int.Parse(argument) - 1);
-                    Raise(tree, "OnKeyDown", new KeyEventArgs(Keys.Space));
+                    DialogCommands.Raise(tree, "OnKeyDown", new KeyEventArgs(Keys.Space));
                     return;
                 case "clickstate":
                     if (tree == null) { break; }
@@ -180,8 +180,8 @@ namespace DialogsExample
                     // Where the row's state image is, as the tree list tells by hit testing.
                     Point point = Enumerable.Range(0, tree.Height).SelectMany(y => Enumerable.Range(0, tree.Width).Select(x => new Point(x, y)))
                                             .First(p => { var info = tree.CalcHitInfo(p); return info.Node == target && info.HitInfoType == HitInfoType.StateImage; });
-                    Raise(tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
-                    Raise(tree, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
+                    DialogCommands.Raise(tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
+                    DialogCommands.Raise(tree, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
                     return;
                 case "comment":
                     if (dialog == null) { break; }
@@ -204,12 +204,6 @@ namespace DialogsExample
                 if (!node.Expanded) { continue; }
                 foreach (TreeListNode child in Rows(node.Nodes)) { yield return child; }
             }
-        }
-
-        /// <summary>A key or mouse button that the person presses on the control.</summary>
-        private static void Raise(Control control, string method, EventArgs e)
-        {
-            typeof(Control).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
     }
 }

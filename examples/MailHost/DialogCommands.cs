@@ -35,7 +35,7 @@ namespace MailHost
                     // As a person's click: a check box toggles, an option is chosen, and Click is raised.
                     if (control is CheckBox || control is RadioButton)
                     {
-                        typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+                        Raise(control, "OnClick", EventArgs.Empty);
                         return;
                     }
                     break;
@@ -71,6 +71,12 @@ namespace MailHost
                     return;
             }
             Console.WriteLine("can't " + command + " " + argument + " in " + dialog.Text);
+        }
+
+        /// <summary>A click, key or mouse button that the person gives the control.</summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
         /// <summary>The dialog on top, the one a person can use.</summary>
