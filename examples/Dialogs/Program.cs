@@ -36,6 +36,7 @@ namespace DialogsExample
         {
             string dialog = args.Length > 0 ? args[0] : "options";
             bool deleteSupported = !args.Contains("nodelete");
+            string status = args.Length > 1 && args[1] != "nodelete" ? args[1] : "eNotCheckedOut";
             s_host = new Form { Text = "Dialogs", ShowInTaskbar = false, WindowState = FormWindowState.Minimized };
             s_host.Shown += (sender, e) =>
             {
@@ -45,7 +46,7 @@ namespace DialogsExample
                 {
                     case "options": ShowOptions(deleteSupported); break;
                     case "settings": ShowSettings(args.Contains("close") ? OptionSettingDlgType.CheckInDlgOnFileClose : OptionSettingDlgType.CheckInDlg, deleteSupported); break;
-                    case "checkout": ShowGetCheckOut(args.Length > 1 ? args[1] : "eNotCheckedOut"); break;
+                    case "checkout" when Enum.IsDefined(typeof(Util.CheckedOutStatus), status): ShowGetCheckOut(status); break;
                     default: Console.WriteLine("usage: DialogsExample.exe options|settings [close]|checkout [status] [nodelete]"); break;
                 }
                 PrintPreferences();

@@ -35,6 +35,7 @@ namespace MailHost
                     // As a person's click: a check box toggles, an option is chosen, and Click is raised.
                     if (control is CheckBox || control is RadioButton)
                     {
+                        if (!control.Enabled) { Console.WriteLine(words[0] + " is disabled"); return; }
                         Raise(control, "OnClick", EventArgs.Empty);
                         return;
                     }
