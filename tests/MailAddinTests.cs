@@ -82,6 +82,19 @@ namespace Tests
         }
 
         [Fact]
+        public void AutomaticSignInOpensTheSignInDialogAtTheNextStartUntilItIsCleared()
+        {
+            Host("press buttonLogIn\nset m_userTextBox jdoe\nset m_passwordTextBox secret\ncheck m_autoLoginCheckBox\nclick m_okButton");
+            string output = Host("dialog\ncheck m_autoLoginCheckBox\nset m_passwordTextBox secret\nclick m_okButton\nribbon");
+            string ribbon = output.Split(new[] { "tabAutodeskVault" }, StringSplitOptions.None).Last();
+
+            Assert.Contains("[x] Sign in automatically at start", output);
+            Assert.Contains("enabled=False", Button(ribbon, "buttonLogIn"));
+            Assert.Contains("enabled=True", Button(ribbon, "buttonLogout"));
+            Assert.Contains("no dialog is open", Host("dialog"));
+        }
+
+        [Fact]
         public void HelpAndGoToVaultStartTheirPrograms()
         {
             Host("press buttonHelp\npress buttonLogIn\nclick m_helpButton\nclick m_cancelButton\n" + SignIn + "\npress buttonGoToVault");

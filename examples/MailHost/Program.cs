@@ -60,10 +60,17 @@ namespace MailHost
                 }
                 var ribbon = new Ribbon { Invalidated = () => Console.WriteLine("(the ribbon is refreshed: type 'ribbon' to see it)") };
                 s_addin.OnLoad(ribbon);
+                Console.WriteLine("Type 'help' for the commands.");
+                // The start runs as the first command: commands are read once it is done, or once the
+                // add-in waits for the person in a dialog (automatic sign-in).
+                s_depth = 1;
+                s_waitFor = 0;
+                new Thread(ReadCommands) { IsBackground = true }.Start();
                 s_addin.OnStartupComplete(ref custom);
                 ShowRibbon();
-                Console.WriteLine("Type 'help' for the commands.");
-                new Thread(ReadCommands) { IsBackground = true }.Start();
+                s_depth = 0;
+                s_waitFor = int.MaxValue;
+                s_ready.Set();
             };
             System.Windows.Forms.Application.Idle += (s, e) =>
             {
@@ -107,6 +114,7 @@ namespace MailHost
         private static void ReadCommands()
         {
             string line;
+            s_ready.WaitOne();
             while ((line = Console.ReadLine()) != null)
             {
                 string[] words = line.Trim().Split(new[] { ' ' }, 2);

@@ -13,7 +13,8 @@ namespace Autodesk.DataManagement.Client.Framework.Vault.Forms
     {
         /// <summary>
         /// Shows the sign-in dialog, filled with the last sign-in, and returns the connection, or
-        /// null when the person cancels.
+        /// null when the person cancels. The document server has no Windows sign-in, so automatic
+        /// sign-in (CurrentWindowsUser) shows the same dialog.
         /// </summary>
         public static Connection Login(LoginSettings settings)
         {
@@ -22,11 +23,13 @@ namespace Autodesk.DataManagement.Client.Framework.Vault.Forms
                 dialog.Server = ApplicationPreferences.Get("Login", "Server", "localhost");
                 dialog.Vault = ApplicationPreferences.Get("Login", "Vault", "Vault");
                 dialog.UserName = ApplicationPreferences.Get("Login", "UserName", Environment.UserName);
+                dialog.AutoLogin = ApplicationPreferences.Get("Login", "AutoLogin", false);
                 if (dialog.ShowDialog() != DialogResult.OK) { return null; }
 
                 ApplicationPreferences.Set("Login", "Server", dialog.Server);
                 ApplicationPreferences.Set("Login", "Vault", dialog.Vault);
                 ApplicationPreferences.Set("Login", "UserName", dialog.UserName);
+                ApplicationPreferences.Set("Login", "AutoLogin", dialog.AutoLogin);
                 ApplicationPreferences.Save();
                 return dialog.Connection;
             }
