@@ -63,7 +63,7 @@ namespace Tests
         public void KeepAndDeleteExcludeEachOtherAreStoredPerDialogTypeAndDeleteNeedsItsSupport()
         {
             string checkIn = Run("settings", "check m_deleteCheckBox\ndialog\nclick m_okBtn");
-            string onClose = Run("settings close", "check m_keepCheckBox\ndialog\nclick m_okBtn");
+            string onClose = Run("settings close", "check m_keepCheckBox\ncheck m_deleteCheckBox\ndialog\nclick m_okBtn");
             string[] unsupported = Run("settings nodelete", "dialog\ncheck m_keepCheckBox\ncheck m_keepCheckBox\ndialog\nclick m_cancelBtn").Split(new[] { "Check In Options:" }, StringSplitOptions.None);
 
             Assert.Contains("[ ] Keep files checked out (disabled)", checkIn);
