@@ -37,8 +37,20 @@ namespace Tests
         void Fail();
     }
 
-    public class EchoService : IEchoService
+    [ServiceContract]
+    public interface IPingService
     {
+        [OperationContract]
+        string Ping(string text);
+    }
+
+    public class EchoService : IEchoService, IPingService
+    {
+        public string Ping(string text)
+        {
+            return text;
+        }
+
         public string Echo(string text, string password)
         {
             Logger.LogInformation("echo " + text);
@@ -85,7 +97,9 @@ namespace Tests
             string address = "http://127.0.0.1:48641/Echo";
             using (var host = new ServiceHost(typeof(EchoService), new Uri(address)))
             {
-                host.AddServiceEndpoint(typeof(IEchoService), new BasicHttpBinding(), "");
+                var binding = new BasicHttpBinding();
+                host.AddServiceEndpoint(typeof(IEchoService), binding, "");
+                host.AddServiceEndpoint(typeof(IPingService), binding, "");
                 host.Description.Behaviors.Add(new LogServerWcfExtension());
                 host.Open();
                 var factory = new ChannelFactory<IEchoService>(new BasicHttpBinding(), new EndpointAddress(address));
@@ -94,6 +108,9 @@ namespace Tests
                 Assert.Equal(tag, client.Echo(tag, "secret"));
                 Assert.ThrowsAny<FaultException>(() => client.Fail());
                 factory.Abort();
+                var pingFactory = new ChannelFactory<IPingService>(new BasicHttpBinding(), new EndpointAddress(address));
+                Assert.Equal(tag, pingFactory.CreateChannel().Ping(tag));
+                pingFactory.Abort();
             }
 
             var all = LoggingTests.AllMessages();
@@ -112,6 +129,8 @@ namespace Tests
             var failedEnd = all.OfType<MessageEnd>().Single(m => m.Id == failed.Id);
             Assert.Equal(TraceEventType.Error, failedEnd.Severity);
             Assert.Contains("failed on purpose", failedEnd.Props["Exception"].Value);
+            // The second contract on the same address is logged too.
+            Assert.Contains(all.OfType<Message>(), m => m.Category == "WCFService" && m.DisplayMessage == "Ping" && m.Props["InArgs"].Properties.Single().Value.Value == tag);
         }
 
         /// <summary>

@@ -16,6 +16,17 @@ namespace Tests
     /// <summary>
     /// Logs through Logger, configured by Tests.dll.config, and reads the log file back.
     /// </summary>
+    /// <summary>A listener that fails on every entry.</summary>
+    public class ThrowingListener : TraceListener
+    {
+        public override void Write(string message) { }
+        public override void WriteLine(string message) { }
+        public override void TraceData(TraceEventCache eventCache, string source, TraceEventType eventType, int id, object data)
+        {
+            throw new IOException("listener failed");
+        }
+    }
+
     [Collection("Logging")]
     public class LoggingTests
     {
@@ -65,6 +76,10 @@ namespace Tests
             Logger.LogMessage("Test.ErrorsOnly", "Sub", "filtered " + tag, TraceEventType.Information, 1, null, null);
             Logger.LogMessage("Test.ErrorsOnly", "Sub", "kept " + tag, TraceEventType.Error, 1, null, null);
             Logger.LogMessage("Not.Configured", "Sub", "unknown category " + tag, TraceEventType.Error, 1, null, null);
+            var failing = Logger.LogMessageBegin("Test.ErrorsOnly", "Sub", "failing " + tag, TraceEventType.Error, 1);
+            Logger.LogMessageEnd(failing, null);
+            var failedElsewhere = new MessageEnd(null, Guid.NewGuid(), "Test.ErrorsOnly", TraceEventType.Error, null, null);
+            Logger.LogMessage(failedElsewhere);
             Logger.LogMessageEnd(outer, "outer end " + tag);
 
             var messages = LoggedMessages(tag).ToDictionary(m => m.DisplayMessage.Split(' ')[0] + (m.DisplayMessage.StartsWith("in ") ? m.DisplayMessage.Split(' ')[1] : ""));
@@ -77,6 +92,8 @@ namespace Tests
             Assert.False(messages.ContainsKey("filtered"));
             Assert.False(messages.ContainsKey("unknown"));
             Assert.Contains(AllMessages(), m => m is MessageEnd && m.Id == outer.Id);
+            Assert.Contains(AllMessages(), m => m is MessageEnd && m.Id == failing.Id);
+            Assert.Contains(AllMessages(), m => m is MessageEnd && m.Id == failedElsewhere.Id);
         }
 
         [Fact]
@@ -104,6 +121,19 @@ namespace Tests
             Assert.NotEqual("Pool work", pool.ParentThreadInfo.Description);
             Assert.Equal(outer.Id, worker2.ParentId);
             Assert.Equal("Background work", worker2.ThreadInfo.Description);
+        }
+
+        [Fact]
+        public void AFailingListenerDoesNotStopTheQueueBeingWritten()
+        {
+            string tag = Guid.NewGuid().ToString();
+            Logger.LogMessage("Test.Throwing", "Sub", "throws " + tag, TraceEventType.Information, 1, null, null);
+            Thread.Sleep(1000);
+            Logger.LogInformation("after " + tag);
+            Thread.Sleep(1000);
+
+            var written = new MessageLogReader(new FileStream(Logger.LogFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)).ReadMessages();
+            Assert.Contains(written.OfType<Message>(), m => m.DisplayMessage == "after " + tag);
         }
 
         [Fact]

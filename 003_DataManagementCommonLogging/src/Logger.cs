@@ -1146,7 +1146,7 @@ namespace DataManagement.Common.Logging
                 return;
             }
 
-            var log = new LogEntry();
+            var log = new LogEntry { Severity = messageEnd.Severity };
             if (CanLogMessage(log, messageEnd.Category) == false)
             {
                 return;
@@ -1190,9 +1190,8 @@ namespace DataManagement.Common.Logging
             // even when the end entry is filtered out.
             var timeStamp = logMessCtxt.Stop();
 
-            // A default LogEntry is used for the filter check, so the end entry is checked with
-            // that default's severity and priority rather than the severity it is given below.
-            var log = new LogEntry();
+            // The filter check uses the end entry's own severity and the begin message's priority.
+            var log = new LogEntry { Priority = logMessCtxt.Priority, Severity = eventType ?? logMessCtxt.Severity };
             if (CanLogMessage(log, logMessCtxt.Category) == false)
             {
                 return;
@@ -1259,13 +1258,18 @@ namespace DataManagement.Common.Logging
         private static void _CheckMessageQueueTimer_Elapsed()
         {
             LogEntry logEntry;
-            while (m_messageQueue.TryDequeue(out logEntry))
+            try
             {
-                _ProcessMessage(logEntry);
+                while (m_messageQueue.TryDequeue(out logEntry))
+                {
+                    _ProcessMessage(logEntry);
+                }
             }
-
-            // Only want a single ticket in the message queue at any given time...
-            m_checkMessageQueueTimer.Start();
+            finally
+            {
+                // Only want a single ticket in the message queue at any given time...
+                m_checkMessageQueueTimer.Start();
+            }
         }
 
 
@@ -1301,8 +1305,7 @@ namespace DataManagement.Common.Logging
 
 
             // Exceptions from the write are not caught here. On the timer thread, one failing
-            // entry ends that drain before the timer is restarted, and the timer is then never
-            // restarted.
+            // entry ends that drain; the timer is still restarted, so the next tick drains the rest.
             Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(mess);
         }
 

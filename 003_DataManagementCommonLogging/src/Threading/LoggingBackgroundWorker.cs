@@ -91,6 +91,24 @@ namespace DataManagement.Common.Logging.Threading
         }
 
         /// <summary>
+        /// Takes the id pushed in LoggingBackgroundWorker_DoWork and the thread info off the pool
+        /// thread once every DoWork handler has run or thrown, so later work there does not log
+        /// under them.
+        /// </summary>
+        protected override void OnDoWork(DoWorkEventArgs e)
+        {
+            try
+            {
+                base.OnDoWork(e);
+            }
+            finally
+            {
+                CurrentThread_LogMessageStack.Remove(ParentThreadCurrentBeginMessageId);
+                CurrentThread_ParentAndCurrentThreadInfo.Clear();
+            }
+        }
+
+        /// <summary>
         /// Pushes the parent id for the completion handlers; RunWorkerCompleted2 is added later, so
         /// it runs afterwards and pops it.
         /// </summary>

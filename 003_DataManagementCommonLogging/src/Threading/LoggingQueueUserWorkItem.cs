@@ -82,9 +82,17 @@ namespace DataManagement.Common.Logging.Threading
                 CurrentThread_LogMessageStack.Add(LocalData.ParentMessageId.Value);
             }
 
-            // Nothing is popped after the callback returns, so the pushed id stays on the pool
-            // thread's stack when that thread runs later work.
-            LocalData.WaitCallback(LocalData.State);
+            // The pushed id and the thread info are taken off again once the callback returns or
+            // throws, so later work on this pool thread does not log under them.
+            try
+            {
+                LocalData.WaitCallback(LocalData.State);
+            }
+            finally
+            {
+                CurrentThread_LogMessageStack.Remove(LocalData.ParentMessageId);
+                CurrentThread_ParentAndCurrentThreadInfo.Clear();
+            }
         }
 
         private class CallbackData

@@ -15,8 +15,6 @@ namespace DataManagement.Common.Logging.Utils
         private readonly IMessageSink m_nextSink;
         private readonly Type m_activationType;
 
-        MethodInterceptAttribute[] m_attrs = null;
-
         // Constructor called to create the message sink.
         public InterceptSink(IMessageSink nextSink, Type activationType)
         {
@@ -32,10 +30,6 @@ namespace DataManagement.Common.Logging.Utils
         // Synchronous message sink, called as a method call is made.
         public IMessage SyncProcessMessage(IMessage msg)
         {
-            // Cleared so this call's attributes are looked up for its own method, not reused from
-            // an earlier call.
-            m_attrs = null;
-
             PreProcess(msg);
 
             IMessage returnMessage = m_nextSink.SyncProcessMessage(msg);
@@ -112,31 +106,31 @@ namespace DataManagement.Common.Logging.Utils
             }
         }
 
+        /// <summary>
+        /// Looked up for each call's own method and kept in no field, so a nested or concurrent
+        /// call through this sink does not hand its attributes to another call.
+        /// </summary>
         private MethodInterceptAttribute[] _GetMethodInterceptAttributesOnMethod(MethodBase mBase)
         {
-            if (m_attrs == null)
+            Type t = mBase.DeclaringType;
+
+            // For calls made through an interface, the attributes are read from the
+            // implementing method on the activated type. Attributes placed on the class method
+            // are not found on the interface method.
+            if (t.IsInterface && m_activationType != null)
             {
-                Type t = mBase.DeclaringType;
+                InterfaceMapping im = m_activationType.GetInterfaceMap(t);
 
-                // For calls made through an interface, the attributes are read from the
-                // implementing method on the activated type. Attributes placed on the class method
-                // are not found on the interface method.
-                if (t.IsInterface && m_activationType != null)
-                {
-                    InterfaceMapping im = m_activationType.GetInterfaceMap(t);
+                MethodInfo[] interfaceMethods = im.InterfaceMethods;
+                MethodInfo[] targetMethods = im.TargetMethods;
 
-                    MethodInfo[] interfaceMethods = im.InterfaceMethods;
-                    MethodInfo[] targetMethods = im.TargetMethods;
+                int idx = Array.IndexOf(interfaceMethods, mBase);
 
-                    int idx = Array.IndexOf(interfaceMethods, mBase);
-
-                    mBase = targetMethods[idx];
-                }
-
-                // inherit=true also collects attributes declared on overridden base methods.
-                m_attrs = (MethodInterceptAttribute[])mBase.GetCustomAttributes(typeof(MethodInterceptAttribute), true);
+                mBase = targetMethods[idx];
             }
-            return m_attrs;
+
+            // inherit=true also collects attributes declared on overridden base methods.
+            return (MethodInterceptAttribute[])mBase.GetCustomAttributes(typeof(MethodInterceptAttribute), true);
         }
     }
 }

@@ -210,18 +210,24 @@ namespace DataManagement.Common.Logging.Utils
                         InputProps.Add("UserHostAddress", httpContext.Request.UserHostAddress);
                         InputProps.Add("ReqSize", httpContext.Request.ContentLength);
                         // The server variables are copied before they are enumerated, and each
-                        // value is read by name into a plain dictionary for logging.
+                        // value is read by name into a plain dictionary for logging; credentials,
+                        // authorization headers and cookies are logged as "<hidden>".
                         var serverVars = new NameValueCollection(httpContext.Request.ServerVariables);
                         
                         var d = new Dictionary<string, object>();
                         foreach (var k in serverVars.Keys)
                         {
-                            var s = serverVars[(string)k];
+                            var s = SoapExtensionUtils.IsSecretServerVariable((string)k) ? "<hidden>" : serverVars[(string)k];
                             d.Add((string)k, s);
                         }
                         var comp = new PropertyValueObjectComposite(d);
                         InputProps.Add("RequestServerVars", comp);
                     }
+                    var tmpInputPropsAfter = AfterDeserializeLogProperties(message);
+                    if (tmpInputPropsAfter != null)
+                        foreach (KeyValuePair<string, object> tmpInputProp in tmpInputPropsAfter)
+                            if (!InputProps.ContainsKey(tmpInputProp.Key) && tmpInputProp.Value != null)
+                                InputProps.Add(tmpInputProp.Key, tmpInputProp.Value);
                     if (m_ILogServerWseExtension != null)
                     {
                         var tmpInputPropsFmWse = m_ILogServerWseExtension.LogProperties_BeforeMethodCall(message);

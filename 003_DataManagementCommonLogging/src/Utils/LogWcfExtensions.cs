@@ -219,7 +219,9 @@ namespace DataManagement.Common.Logging.Utils
                         Dictionary<string, Object> server_arg_dict = new Dictionary<string, object>();
                         foreach (string key in server_data.Keys)
                         {
-                            string val = server_data[key];
+                            // Credentials, authorization headers and cookies are logged as
+                            // "<hidden>", as passwords are among the arguments.
+                            string val = SoapExtensionUtils.IsSecretServerVariable(key) ? "<hidden>" : server_data[key];
                             server_arg_dict.Add(key, val);
                         }
                         PropertyValueObjectComposite request_server_vars = new PropertyValueObjectComposite(server_arg_dict);
@@ -664,10 +666,10 @@ namespace DataManagement.Common.Logging.Utils
             {
                 channelDispatcher.ErrorHandlers.Add(new LogServerWcfInspector(service_type));
 
-                bool bindMessageInspector = false;
                 // apply message inspector for each operation
                 foreach (EndpointDispatcher endpointDispatcher in channelDispatcher.Endpoints)
                 {
+                    bool bindMessageInspector = false;
                     foreach (DispatchOperation operation in endpointDispatcher.DispatchRuntime.Operations)
                     {
                         // The catch-all "*" operation is skipped, so unmatched messages get no
@@ -675,10 +677,9 @@ namespace DataManagement.Common.Logging.Utils
                         if (string.Compare(operation.Action, "*", true) != 0)
                         {
                             LogServerWcfInspector serverWcfMessageInspector = new LogServerWcfInspector(service_type);
-                            // Only one message inspector is added per channel dispatcher, on the
-                            // first endpoint with a real operation, so a request is not counted
-                            // twice. Later operations get their own instances as parameter
-                            // inspectors.
+                            // Only one message inspector is added per endpoint, on its first
+                            // real operation, so a request is not counted twice. Later operations
+                            // get their own instances as parameter inspectors.
                             if (!bindMessageInspector)
                             {
                                 endpointDispatcher.DispatchRuntime.MessageInspectors.Add(serverWcfMessageInspector);

@@ -103,6 +103,17 @@ namespace DataManagement.Common.Logging.Utils
             return propVal;
         }
 
+        /// <summary>
+        /// A request's server variables that carry credentials, authorization headers or cookies:
+        /// AUTH_PASSWORD, HTTP_AUTHORIZATION, HTTP_COOKIE, and ALL_HTTP and ALL_RAW, which repeat
+        /// every header.
+        /// </summary>
+        internal static bool IsSecretServerVariable(string name)
+        {
+            return name.Contains("password", StringComparison.OrdinalIgnoreCase) || name.Contains("authorization", StringComparison.OrdinalIgnoreCase)
+                || name.Contains("cookie", StringComparison.OrdinalIgnoreCase) || name == "ALL_HTTP" || name == "ALL_RAW";
+        }
+
         // Retrieve SOAP output parameters as string name/value pairs
         internal static PropertyValueObjectComposite GetOutArgsAsPropertyValue(SoapMessage message, out object retValue)
         {
