@@ -47,6 +47,11 @@ namespace Tests
             Assert.Equal("break", ((MessageBreak)messages[2]).BreakMessage);
             Assert.Equal(begin, messages[3].Id);
             Assert.True(messages[4].IsLastMesssageInFile);
+            Assert.Equal(5, new HashSet<MessageBase>(messages).Count);
+
+            // Records written with nothing between them are all read.
+            File.WriteAllText(file, string.Concat(File.ReadAllLines(file).Select(l => l.Trim())));
+            Assert.Equal(5, new MessageLogReader(file).ReadMessages().Count);
         }
 
         [Fact]

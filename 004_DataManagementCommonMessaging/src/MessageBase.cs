@@ -51,10 +51,15 @@ namespace DataManagement.Common.Messaging
 
         /// <summary>
         /// Not a data member. DataContractSerializer does not run constructors, so a deserialized
-        /// message keeps Guid.Empty here, and all messages read from files then compare equal to
-        /// each other.
+        /// message gets its own Guid from SetInternalIdOnDeserializing.
         /// </summary>
         protected Guid _InternalId { get; private set; }
+
+        [OnDeserializing]
+        private void SetInternalIdOnDeserializing(StreamingContext context)
+        {
+            _InternalId = Guid.NewGuid();
+        }
 
         /// <summary>
         /// Set only by the reader on the final record it delivers. It is not serialized.

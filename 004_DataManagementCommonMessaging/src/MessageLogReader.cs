@@ -127,9 +127,12 @@ namespace DataManagement.Common.Messaging
                     MessageBase currMessage = null;
                     ViewConfiguration viewConfigurationFromFile = null;
                     bool stopReadingMessages = false;
+                    bool onNextNode = false;
 
                     do
                     {
+                        onNextNode = false;
+
                         // Each record is delivered one pass after it is decoded. This lag lets the
                         // loop know, after it ends, which record was last so that one can be
                         // flagged.
@@ -159,11 +162,11 @@ namespace DataManagement.Common.Messaging
 
                         Object unboxedObject = null;
 
-                        // ReadOuterXml leaves the reader on the node after this element. The
-                        // following Read in the loop condition then steps past that node, so a
-                        // record that starts right there with no whitespace between would be
-                        // skipped.
+                        // ReadOuterXml leaves the reader on the node after this element, so the
+                        // loop condition does not Read again: a record that starts right there,
+                        // with no whitespace between, is the next one read.
                         string xmlstring = xmlReader.ReadOuterXml();
+                        onNextNode = true;
                         using (Stream outerXmlStream = new MemoryStream())
                         {
                             byte[] outerXmlBytes = Encoding.UTF8.GetBytes(xmlstring);
@@ -208,7 +211,7 @@ namespace DataManagement.Common.Messaging
 
                         isFirstMessageRecord = false;
 
-                    } while (xmlReader.Read() && !stopReadingMessages);
+                    } while ((onNextNode ? xmlReader.MoveToContent() != XmlNodeType.None : xmlReader.Read()) && !stopReadingMessages);
 
                     // Delivers the record left waiting when the loop ends, either at end of file
                     // or after a stop. The callback's return value is ignored here, since nothing
