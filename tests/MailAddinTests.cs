@@ -128,7 +128,7 @@ namespace Tests
                                  "\npress buttonSettings\nset m_conversationComboBox Mail Conversation\nset m_sentOnComboBox Mail Sent On\nclick m_okButton\n" +
                                  "press buttonLogout\n" + SignIn + "\npress buttonSettings\ndialog\nclick m_cancelButton\n" +
                                  "explorer\npress buttonAddFile\ndialog\nclick OK\n" +
-                                 "select Mailbox/Inbox 1,2\npress buttonAddFile\nnode $\nclick m_okButton\ndialog\nclick OK\n" +
+                                 "select Mailbox/Inbox 1,2\npress buttonAddFile\nclick m_cancelButton\npress buttonAddFile\nnode $\nclick m_okButton\ndialog\nclick OK\n" +
                                  "press buttonAddFile\nclick m_okButton\nclick OK");
 
             Assert.Contains("visible=False", Button(output.Substring(0, output.IndexOf("(buttonLogout done)")), "buttonSettings"));
@@ -136,6 +136,7 @@ namespace Tests
             Assert.Contains("= Mail Sent On", output);
             Assert.Contains("No outlook emails are selected.", output);
             Assert.Contains("All Attachments/Body/Properties have been successfully check-in.", output);
+            Assert.DoesNotContain("error:", output);
 
             var files = Vault.Elements("file").ToList();
             Assert.Equal(new[] { "Kick-off meeting.msg", "Drawings for review.msg", "bracket.dwg" }, files.Select(f => (string)f.Attribute("name")));

@@ -561,8 +561,9 @@ namespace Autodesk.Vault.Outlook.AddIn
                 {
                     Application.VaultAppManager.Instance.Execute(vm, ckCmdID);
                     // The folder chosen in the dialog is stored as the next default, and only
-                    // after the check-in command has run.
-                    vm.SavePreferenceCheckInFolder(vm.TargetLocationInVault.FullName);
+                    // after the check-in command has run; with no folder chosen nothing is stored.
+                    if (vm.TargetLocationInVault != null)
+                        vm.SavePreferenceCheckInFolder(vm.TargetLocationInVault.FullName);
                 }
                 else
                     Autodesk.DataManagement.Client.Framework.Forms.Library.ShowMessage(Resources.Resource.Warning_OngoingCheckIn, Resources.Resource.CommonMessage_Caption, ButtonConfiguration.Ok);                

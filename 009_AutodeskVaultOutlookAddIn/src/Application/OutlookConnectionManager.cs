@@ -120,8 +120,8 @@ namespace Autodesk.Vault.Outlook.AddIn.Application
         {
             try
             {
-                // Update afterwards marks the add-in signed out when the connection is gone; paths and
-                // data from the previous session stay in VaultAppManager.
+                // Update afterwards marks the add-in signed out when the connection is gone and
+                // drops the previous session's paths and data from VaultAppManager.
                 LoginManager.Instance.SignOut(bReLogin);
                 Update();
                 return true;
@@ -138,7 +138,8 @@ namespace Autodesk.Vault.Outlook.AddIn.Application
         /// </summary>
         private void Update()
         {
-            // Without an open connection the add-in is marked signed out and nothing else changes.
+            // Without an open connection the add-in is marked signed out, with no storage paths
+            // or mapping and preference data.
             if (VDFConnection != null && VDFConnection.IsConnected)
             {
                 const string OUTLOOKPREFERENCES = @"\Autodesk\Microsoft Outlook\Mapping";
@@ -194,6 +195,11 @@ namespace Autodesk.Vault.Outlook.AddIn.Application
             else
             {
                 VaultAppManager.Instance.IsLoggedIn = false;
+                VaultAppManager.Instance.StorageFolder = null;
+                VaultAppManager.Instance.StorageFilePath = null;
+                VaultAppManager.Instance.PreferenceFilePath = null;
+                VaultAppManager.Instance.MappingData = null;
+                VaultAppManager.Instance.PreferenceData = null;
             }
         }
 

@@ -190,6 +190,7 @@ namespace Autodesk.Vault.Outlook.AddIn.Dialogs
             {
                 mappingFolder = dialog.SelectFolder;
             }
+            dialog.Dispose();
 
             // Nothing is added when the vault dialog is cancelled or its selected node carries no
             // folder.

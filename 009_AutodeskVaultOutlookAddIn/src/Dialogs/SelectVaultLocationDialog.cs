@@ -240,6 +240,7 @@ namespace Autodesk.Vault.Outlook.AddIn.Dialogs
                         this.m_vaultFolderTreeView.SelectedNode = newTreeNode;
                     }
                 }
+                dialog.Dispose();
 
 
                 if (this.m_vaultFolderTreeView.SelectedNode != null)

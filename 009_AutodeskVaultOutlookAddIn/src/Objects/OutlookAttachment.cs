@@ -80,8 +80,8 @@ namespace Autodesk.Vault.Outlook.AddIn.Objects
         }
  
         /// <summary>
-        /// Writes nothing for an item that is not an Attachment, and a failed save throws nothing,
-        /// so callers cannot tell whether the file exists.
+        /// Writes nothing for an item that is not an Attachment; a failed save throws to the
+        /// caller.
         /// </summary>
         public void SaveAs(object item, string path)
         {
@@ -94,7 +94,8 @@ namespace Autodesk.Vault.Outlook.AddIn.Objects
             }
             catch (Exception)
             {                
-                // we failed, oh well, just break out and don't save
+                // the caller reports the failure; nothing is checked in as if it were saved
+                throw;
             }
         }
 

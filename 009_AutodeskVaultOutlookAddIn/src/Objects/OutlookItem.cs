@@ -75,7 +75,8 @@ namespace Autodesk.Vault.Outlook.AddIn.Objects
         /// The casts are tried in a fixed order and the first match wins. Anything that matches
         /// none of the typed interop interfaces falls through to late-bound reads by property name.
         /// Any exception is swallowed and ends initialisation partway, so properties set before the
-        /// failing call keep their values and the rest keep their defaults.
+        /// failing call keep their values and the rest keep their defaults; the item is then not
+        /// sent to the vault.
         /// </summary>
         private void InitializeObject(object item)
         {
@@ -240,7 +241,8 @@ namespace Autodesk.Vault.Outlook.AddIn.Objects
             }
             catch (Exception)
             {
-                // Empty
+                // A half-initialised item is not sent to the vault.
+                IsSendToVault = false;
             }
         }
 
@@ -395,11 +397,12 @@ namespace Autodesk.Vault.Outlook.AddIn.Objects
             catch (Exception)
             {
                 // On any failure, a file left at path is deleted so that no partial message
-                // remains. The exception is not rethrown.
+                // remains, and the exception goes on to the caller.
                 if (File.Exists(path))
                 {
                     File.Delete(path);
                 }
+                throw;
             }
         }
 

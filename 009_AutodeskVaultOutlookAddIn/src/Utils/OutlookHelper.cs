@@ -144,55 +144,60 @@ namespace Autodesk.Vault.Outlook.AddIn.Utils
             if (timerProcessor.IsProcessing())
                 return;
 
-            // Disables the timer for the duration, so the queue is not re-examined mid check-in.
+            // Disables the timer for the duration, so the queue is not re-examined mid check-in;
+            // it is enabled again however the pass ends.
             timerProcessor.StartProcessing();
-
-            global::Connectivity.Services.Document.Folder vaultFolder = null;
-            // Only one target folder is handled per pass: the first distinct path that resolves.
-            // Items for other folders stay queued for later ticks.
-            foreach(string vaultFolderPath in itemsTobeProcessed.Values.Distinct())
+            try
             {
-                vaultFolder = VaultServices.GetFolderByPath(vaultFolderPath);
-                if(vaultFolder != null)
+                global::Connectivity.Services.Document.Folder vaultFolder = null;
+                // Only one target folder is handled per pass: the first distinct path that resolves.
+                // Items for other folders stay queued for later ticks.
+                foreach(string vaultFolderPath in itemsTobeProcessed.Values.Distinct())
                 {
-                    break;
+                    vaultFolder = VaultServices.GetFolderByPath(vaultFolderPath);
+                    if(vaultFolder != null)
+                    {
+                        break;
+                    }
+                }
+                // No queued folder resolves: the items can't be checked in, and the timer goes on.
+                if (vaultFolder == null)
+                {
+                    itemsTobeProcessed.Clear();
+                    return;
+                }
+                // Folder paths are compared case-insensitively, matching how the vault treats paths.
+                var matchedDict = itemsTobeProcessed.Where(f => f.Value.Equals(vaultFolder.FullName,StringComparison.OrdinalIgnoreCase)).ToDictionary(x => x.Key, x => x.Value);
+                var unmatchedDict = itemsTobeProcessed.Where(f => !(f.Value.Equals(vaultFolder.FullName, StringComparison.OrdinalIgnoreCase))).ToDictionary(x => x.Key, x => x.Value);
+                itemsTobeProcessed.Clear();
+                // The queue is replaced by the leftover items before the check-in runs, so items added
+                // during the check-in go into the new dictionary.
+                itemsTobeProcessed = unmatchedDict;
+                AddFilesViewModel addFilesViewModel = new AddFilesViewModel();
+
+                string val = "TRUE";
+                if (!VaultAppManager.Instance.MappingData.TryGetValue(SHOWCHECKINDIALOG, out val))
+                    val = "TRUE";
+                foreach (KeyValuePair<OutlookItem, string> keyValuePair in matchedDict)
+                {
+                    addFilesViewModel.Items.Add(keyValuePair.Key);
+                }
+                // Convert.ToBoolean accepts "true"/"false" in any case. A dialog is shown unless the
+                // setting is explicitly false.
+                addFilesViewModel.IsSilent = Convert.ToBoolean(val) == false;
+                addFilesViewModel.IsMapped = true;
+                addFilesViewModel.TargetLocationInVault = vaultFolder;
+                if (addFilesViewModel.Items.Count > 0)
+                {
+                    // Skipped when no queued item matched the chosen folder.
+                    VaultAppManager.Instance.Execute(addFilesViewModel, "OLVASSADDFILE");
                 }
             }
-            // No queued folder resolves: the items can't be checked in, and the timer goes on.
-            if (vaultFolder == null)
+            finally
             {
-                itemsTobeProcessed.Clear();
+                // Re-enables the timer so the remaining unmatched items get another pass.
                 timerProcessor.StopProcessing();
-                return;
             }
-            // Folder paths are compared case-insensitively, matching how the vault treats paths.
-            var matchedDict = itemsTobeProcessed.Where(f => f.Value.Equals(vaultFolder.FullName,StringComparison.OrdinalIgnoreCase)).ToDictionary(x => x.Key, x => x.Value);
-            var unmatchedDict = itemsTobeProcessed.Where(f => !(f.Value.Equals(vaultFolder.FullName, StringComparison.OrdinalIgnoreCase))).ToDictionary(x => x.Key, x => x.Value);
-            itemsTobeProcessed.Clear();
-            // The queue is replaced by the leftover items before the check-in runs, so items added
-            // during the check-in go into the new dictionary.
-            itemsTobeProcessed = unmatchedDict;
-            AddFilesViewModel addFilesViewModel = new AddFilesViewModel();
-
-            string val = "TRUE";
-            if (!VaultAppManager.Instance.MappingData.TryGetValue(SHOWCHECKINDIALOG, out val))
-                val = "TRUE";
-            foreach (KeyValuePair<OutlookItem, string> keyValuePair in matchedDict)
-            {
-                addFilesViewModel.Items.Add(keyValuePair.Key);
-            }
-            // Convert.ToBoolean accepts "true"/"false" in any case. A dialog is shown unless the
-            // setting is explicitly false.
-            addFilesViewModel.IsSilent = Convert.ToBoolean(val) == false;
-            addFilesViewModel.IsMapped = true;
-            addFilesViewModel.TargetLocationInVault = vaultFolder;
-            if (addFilesViewModel.Items.Count > 0)
-            {
-                // Skipped when no queued item matched the chosen folder.
-                VaultAppManager.Instance.Execute(addFilesViewModel, "OLVASSADDFILE");
-            }
-            // Re-enables the timer so the remaining unmatched items get another pass.
-            timerProcessor.StopProcessing();
         }
 
         #region Common utilities
@@ -695,20 +700,19 @@ namespace Autodesk.Vault.Outlook.AddIn.Utils
                 string ByteArrayToString = string.Empty;
                 SrchStatus status = null;
                 List<Autodesk.Connectivity.WebServices.File> results = new List<Autodesk.Connectivity.WebServices.File>();
-                // Loops while the collected count is below the reported total hits. The first
-                // non-null batch is returned at once.
+                // Loops while the collected count is below the reported total hits, each batch
+                // following the bookmark; an empty batch ends the search.
                 while (status == null || results.Count < status.TotalHits)
                 {
                     Autodesk.Connectivity.WebServices.File[] searchresults = global::Connectivity.Proxies.Document.DocumentServiceMethods.Instance.FindFilesBySearchConditions(global::Connectivity.Application.VaultBase.ConnectionManager.Instance.Connection, null, true, new SrchCond[] { srchCond }, null, true, ref ByteArrayToString, out status);
-                    if (searchresults != null)
+                    if (searchresults == null || searchresults.Length == 0)
+                        break;
+                    foreach (Autodesk.Connectivity.WebServices.File fileResult in searchresults)
                     {
-                        foreach (Autodesk.Connectivity.WebServices.File fileResult in searchresults)
-                        {
-                            results.Add(fileResult);
-                        }
-                        return results;
+                        results.Add(fileResult);
                     }
                 }
+                return results;
             }
             catch(Exception ex)
             {
