@@ -138,7 +138,7 @@ namespace Tests
 
             Assert.Contains("1. bracket.ipt | C | Work in Progress [Checked]", byMe);
             Assert.Contains("Checked: True, Disabled: True", byMe);
-            Assert.Contains("1. bracket.ipt | C | Work in Progress [Unchecked]", byOther);
+            Assert.Contains("1. bracket.ipt | C | Work in Progress [Unchecked]\n  The File \"bracket.ipt\" is not checked out.", byOther);
             Assert.Contains("Checked: False, Disabled: True", byOther);
             Assert.Contains("1. bracket.ipt | C | Work in Progress [Checked]", latestAgain);
             Assert.Contains("Checked: True, Disabled: False\n  SelectedServerFile: (the latest version)", latestAgain);

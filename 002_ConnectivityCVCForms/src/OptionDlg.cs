@@ -79,6 +79,8 @@ namespace Connectivity.CVC.Forms
 				{
 					components.Dispose();
 				}
+				m_checkInDlg?.Dispose();
+				m_checkInCloseDlg?.Dispose();
 			}
 			
             base.Dispose( disposing );	
@@ -169,9 +171,8 @@ namespace Connectivity.CVC.Forms
 
         private void HandlerOptionSettingsHelp(object sender, System.EventArgs e)
         {
-            // This throws NullReferenceException if no handler is attached to OnOptionSettingsHelp
-            // when a settings dialog raises its OnHelp event.
-            OnOptionSettingsHelp(sender, e);
+            // Passed on only when the host has attached a handler to OnOptionSettingsHelp.
+            OnOptionSettingsHelp?.Invoke(sender, e);
         }
         #endregion
 

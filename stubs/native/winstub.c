@@ -37,7 +37,7 @@ typedef struct {
     void *hIcon;
     int iIcon;
     unsigned int dwAttributes;
-    char szDisplayName[256];
+    char szDisplayName[260];
     char szTypeName[80];
 } SHFILEINFO;
 

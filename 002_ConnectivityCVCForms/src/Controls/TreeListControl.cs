@@ -153,6 +153,9 @@ namespace Connectivity.CVC.Forms.Controls
             }
             m_treelist.EndUpdate();
             m_bIsLibraryFolder = bIsLibraryFolder;
+            // The label counts the file only when it is ticked.
+            m_nCheckOutFileCount = m_CheckState == CheckState.Checked ? 1 : 0;
+            UpdateLabelText();
         }
        
         /// <summary>

@@ -24,7 +24,7 @@ namespace Connectivity.CVC.Forms.Utils
 			public string szTypeName;
 		};
 
-		public const int MAX_PATH = 256;
+		public const int MAX_PATH = 260;
 		public const uint SHGFI_ICON = 0x100;
 		public const uint SHGFI_LINKOVERLAY = 0x8000;
 		public const uint SHGFI_LARGEICON = 0x0;
