@@ -281,19 +281,20 @@ namespace DWFGenerator
 
                     // Subscribers are notified after every engine run, whether it succeeded or
                     // failed, before the result is returned.
-                    if (DWFCreated != null)
+                    var dwfCreated = DWFCreated;
+                    if (dwfCreated != null)
                     {
                         DWFPublishEventArgs arg = new DWFPublishEventArgs(srcPath, destPath, createResult.Status);
-                        DWFCreated(arg);
+                        dwfCreated(arg);
                     }
 
                     return createResult;
                 }
             }
 
-            // When no engine supports the file, nothing is written and no event is raised, yet
-            // Success is returned with no path.
-            return DWFGeneratorStatusEnum.Success;
+            // When no engine supports the file, nothing is written and no event is raised, and
+            // FileTypeNotSupport is returned with no path.
+            return new DWFGeneratorResult(DWFGeneratorStatusEnum.FileTypeNotSupport);
         }
 
         /// <summary>

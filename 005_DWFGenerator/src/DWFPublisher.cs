@@ -141,6 +141,7 @@ namespace DWFGenerator
         /// <returns>PublishResult.PublishOK=导出成功；PublishResult.PublishFailed=导出失败</returns>
         public PublishResult ExportDWF(string strProjectName, string strFullFileName, string strDestinationFileName)
         {
+            string oldProjectName = null;
             try
             {
                 if (m_objInventorApplication == null)
@@ -153,9 +154,9 @@ namespace DWFGenerator
                     return (PublishResult)1024L;
                 }
 
-                string oldProjectName = null;
                 // The project file is switched only if it exists on disk. The previous one is
-                // remembered so the finally block can restore it even if publishing throws.
+                // remembered so the finally blocks can restore it even if opening or publishing
+                // fails.
                 if (!string.IsNullOrEmpty(strProjectName) && System.IO.File.Exists(strProjectName))
                 {
                     oldProjectName = m_objInventorApplication.FileLocations.FileLocationsFile;
@@ -255,6 +256,13 @@ namespace DWFGenerator
             {
                 Logger.LogError(ex);
                 return (PublishResult)1L;
+            }
+            finally
+            {
+                if (oldProjectName != null)
+                {
+                    m_objInventorApplication.FileLocations.FileLocationsFile = oldProjectName;
+                }
             }
         }
 
@@ -514,10 +522,9 @@ namespace DWFGenerator
                                     }
 
                                     this.SetCommonDrawingOptions(ref oOptions, o2DOption);
-                                    // The option set is dereferenced here without a null check. A
-                                    // missing or mistyped entry therefore throws, and the caller
-                                    // maps that to 1.
-                                    dwfType = o2DOption.DWFType;
+                                    // A missing or mistyped option set leaves the default DWF type.
+                                    if (o2DOption != null)
+                                        dwfType = o2DOption.DWFType;
                                     break;
                                 }
 
@@ -541,7 +548,8 @@ namespace DWFGenerator
                                     }
 
                                     this.SetCommonOtherOptions(ref oOptions, enumDocType, objInventor, objDoc, o3DOption);
-                                    dwfType = o3DOption.DWFType;
+                                    if (o3DOption != null)
+                                        dwfType = o3DOption.DWFType;
                                     break;
                                 }
                             default:

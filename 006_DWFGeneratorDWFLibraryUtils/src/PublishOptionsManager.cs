@@ -188,7 +188,8 @@ namespace DWFGenerator.DWFLibrary.Utils
                 // missing.
                 if (m_PublishOptions.ItemByID(po.ID) == null)
                 {
-                    newPublishOptionList.Add(po);
+                    // A copy, as when the defaults are loaded, so edits never reach s_defaultOptions.
+                    newPublishOptionList.Add(Activator.CreateInstance(po.GetType(), po) as PublishOption);
                     isUpdated = true;
                 }
             }

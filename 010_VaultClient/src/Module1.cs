@@ -95,9 +95,9 @@ internal static unsafe void DestroyActionButtonOption(VaultSelectEntitySettings.
 cpm((ATL.az *)(option));
 }
 /// <summary>
-/// Returns whether the action button is enabled. A null option or result leaves it enabled.
-/// Otherwise the first selected entity must be a FileIteration, because entities[0] is cast without
-/// a check.
+/// Returns whether the action button is enabled. A null option or result, or an empty selection,
+/// leaves it enabled. Otherwise the first selected entity must be a FileIteration, because
+/// entities[0] is cast without a check.
 /// </summary>
 internal static unsafe bool SetActionButtonState(Autodesk.DataManagement.Client.Framework.Vault.Forms.Settings.SelectEntitySettings.ActionButtonOption buttonOption, Autodesk.DataManagement.Client.Framework.Vault.Forms.Results.SelectEntityResults result)
 {
@@ -105,6 +105,11 @@ bool enabled = true;
 if (buttonOption != null && result != null)
 {
 System.Collections.Generic.List<Autodesk.DataManagement.Client.Framework.Vault.Currency.Entities.IEntity> entities = new System.Collections.Generic.List<Autodesk.DataManagement.Client.Framework.Vault.Currency.Entities.IEntity>(result.SelectedEntities);
+// An empty selection leaves it enabled, as a null result does.
+if (entities.Count == 0)
+{
+return enabled;
+}
 Autodesk.DataManagement.Client.Framework.Vault.Currency.Entities.FileIteration file = (Autodesk.DataManagement.Client.Framework.Vault.Currency.Entities.FileIteration)entities[0];
 // The button's Tag carries an int indicator. A null Tag counts as 0.
 int indicator = 0;
