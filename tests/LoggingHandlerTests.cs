@@ -157,6 +157,8 @@ namespace Tests
             var serverLog = new MessageLogReader(Path.Combine(dir, "server.log")).ReadMessages();
             var served = serverLog.OfType<Message>().Single(m => m.Category == "WebService" && m.ParentId == call.Id);
             Assert.Equal("<hidden>", served.Props["InArgs"].Properties.Single(p => p.Key == "password").Value.Value);
+            // The request's headers, which carry credentials and cookies, are hidden among the server variables.
+            Assert.Equal("<hidden>", served.Props["RequestServerVars"].Properties.Single(p => p.Key == "ALL_HTTP").Value.Value);
             Assert.Contains(serverLog.OfType<Message>(), m => m.DisplayMessage == "Signing in alice" && m.ParentId == served.Id);
             var servedFail = serverLog.OfType<Message>().Single(m => m.Category == "WebService" && m.DisplayMessage == "Fail");
             Assert.Equal(TraceEventType.Error, serverLog.OfType<MessageEnd>().Single(m => m.Id == servedFail.Id).Severity);
