@@ -97,12 +97,13 @@ namespace DataManagement.Common.Logging.Utils
                 // per client call+channel, so with caching of channels/proxies, the overhead is low
                 if (mInfo != null && mGetInfoAttempted == false)
                 {
-                    // The flag is set before parsing, so a failing GetParameters is tried only
-                    // once, and the lists stay as far as they got.
-                    mGetInfoAttempted = true;
-
+                    // The flag is checked again and set under the lock once the lists are
+                    // filled, so a concurrent first call neither fills them twice nor reads them
+                    // half-filled. A failing GetParameters is tried only once, and the lists stay
+                    // as far as they got.
                     lock (m_threadLock)
                     {
+                        if (mGetInfoAttempted == false)
                         try
                         {
                             ParameterInfo[] parms = mInfo.GetParameters();
@@ -132,6 +133,7 @@ namespace DataManagement.Common.Logging.Utils
                         catch
                         {
                         }
+                        mGetInfoAttempted = true;
                     }
                 }
 

@@ -295,9 +295,12 @@ namespace DataManagement.Common.Logging.Utils
                     // this records only the time taken to read the arguments.
                     sd.SetInputProp("ReqDeserialization", new TimeSpan(sd.DeserializationSW.Elapsed.Ticks));
 
-                    // The method layout is worked out once per inspector instance and cached. It
-                    // is set to false first, so a failed lookup is never tried again and arguments
-                    // are then never logged for this instance.
+                    // The method layout is worked out once per inspector instance and cached,
+                    // under a lock so that concurrent first calls fill the lists once. It is set
+                    // to false first, so a failed lookup is never tried again and arguments are
+                    // then never logged for this instance.
+                    if (m_methodInfoIsValid == null)
+                    lock (m_inParams)
                     if (m_methodInfoIsValid == null)
                     {
                         m_methodInfoIsValid = false;
