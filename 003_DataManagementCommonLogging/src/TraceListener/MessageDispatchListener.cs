@@ -53,9 +53,9 @@ namespace DataManagement.Common.Logging.TraceListener
         /// </summary>
         public override void Close()
         {
-            // A service already made is disposed even when logging has been disabled since. Else
-            // Close fetches the service through the lazy getter, so closing a listener that never
-            // traced tries to create the service first. When logging is disabled or creation
+            // A service already made is disposed, even when logging has been disabled since. A
+            // listener that never traced fetches the service through the lazy getter, so closing
+            // it tries to create the service first. When logging is disabled or creation
             // failed, it returns early and base.Close is skipped.
             var MessageDispatchService = m_messageDispatchService ?? GetMessageDispatchService();
 

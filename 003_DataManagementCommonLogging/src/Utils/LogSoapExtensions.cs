@@ -223,6 +223,8 @@ namespace DataManagement.Common.Logging.Utils
                         var comp = new PropertyValueObjectComposite(d);
                         InputProps.Add("RequestServerVars", comp);
                     }
+
+                    // The loaded server extension's properties, merged as the override's above.
                     var tmpInputPropsAfter = AfterDeserializeLogProperties(message);
                     if (tmpInputPropsAfter != null)
                         foreach (KeyValuePair<string, object> tmpInputProp in tmpInputPropsAfter)
