@@ -67,9 +67,7 @@ namespace Autodesk.Connectivity.WebServices.WSE
                 return convertedException;
             }
 
-            convertedException = ConvertToVaultServiceCommunicationException_ResponseProcessingException(ex);
-
-            return convertedException;
+            return ConvertToVaultServiceCommunicationException_ResponseProcessingException(ex);
         }
 
         private VaultServiceCommunicationException ConvertToVaultServiceCommunicationException_WebException(Exception ex)
@@ -109,7 +107,7 @@ namespace Autodesk.Connectivity.WebServices.WSE
         /// </summary>
         private string ConvertToVaultServiceCommunicationException_ResponseProcessingException_GetMessage(Microsoft.Web.Services3.ResponseProcessingException ex)
         {
-            var e = (Exception)ex;
+            Exception e = ex;
 
             while (e.InnerException != null)
             {
