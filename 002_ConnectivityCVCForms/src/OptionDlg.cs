@@ -41,9 +41,9 @@ namespace Connectivity.CVC.Forms
             // Both check-in settings dialogs are built here, not when first opened, so
             // SaveOptionSettings can always save them. The null checks in the click handlers only
             // matter if these fields are cleared later.
-            m_checkInDlg = new OptionSettingsDlg(OptionSettingDlgType.CheckInDlg, m_bSupportPublishDWF, m_bSupportDepedency, m_bSupportDeleteLocalCopy);
+            m_checkInDlg = new OptionSettingsDlg(OptionSettingDlgType.CheckInDlg, m_bSupportPublishDWF, m_bSupportDependency, m_bSupportDeleteLocalCopy);
             m_checkInDlg.OnHelp += new System.EventHandler(HandlerOptionSettingsHelp);
-            m_checkInCloseDlg = new OptionSettingsDlg(OptionSettingDlgType.CheckInDlgOnFileClose, m_bSupportPublishDWF, m_bSupportDepedency, m_bSupportDeleteLocalCopy);
+            m_checkInCloseDlg = new OptionSettingsDlg(OptionSettingDlgType.CheckInDlgOnFileClose, m_bSupportPublishDWF, m_bSupportDependency, m_bSupportDeleteLocalCopy);
             m_checkInCloseDlg.OnHelp += new System.EventHandler(HandlerOptionSettingsHelp);
 		}
 
@@ -52,19 +52,19 @@ namespace Connectivity.CVC.Forms
         /// because those dialogs take the flag values when they are created and are not told about
         /// later changes.
         /// </summary>
-        public OptionDlg(bool bSupportPublishDWF, bool bSupportDepedency, bool bSupportDeleteLocalCopy)
+        public OptionDlg(bool bSupportPublishDWF, bool bSupportDependency, bool bSupportDeleteLocalCopy)
         {
             Connectivity.CVC.Forms.Util.FixFPU();
-            m_bSupportDepedency = bSupportDepedency;
+            m_bSupportDependency = bSupportDependency;
             m_bSupportPublishDWF = bSupportPublishDWF;
             m_bSupportDeleteLocalCopy = bSupportDeleteLocalCopy;
             // The field initializers have already run by this point, so assigning the flags before
             // InitializeComponent overrides their default true values.
             InitializeComponent();
 
-            m_checkInDlg = new OptionSettingsDlg(OptionSettingDlgType.CheckInDlg, m_bSupportPublishDWF, m_bSupportDepedency, m_bSupportDeleteLocalCopy);
+            m_checkInDlg = new OptionSettingsDlg(OptionSettingDlgType.CheckInDlg, m_bSupportPublishDWF, m_bSupportDependency, m_bSupportDeleteLocalCopy);
             m_checkInDlg.OnHelp += new System.EventHandler(HandlerOptionSettingsHelp);
-            m_checkInCloseDlg = new OptionSettingsDlg(OptionSettingDlgType.CheckInDlgOnFileClose, m_bSupportPublishDWF, m_bSupportDepedency, m_bSupportDeleteLocalCopy);
+            m_checkInCloseDlg = new OptionSettingsDlg(OptionSettingDlgType.CheckInDlgOnFileClose, m_bSupportPublishDWF, m_bSupportDependency, m_bSupportDeleteLocalCopy);
             m_checkInCloseDlg.OnHelp += new System.EventHandler(HandlerOptionSettingsHelp);
         }
 
@@ -93,7 +93,7 @@ namespace Connectivity.CVC.Forms
         /// from m_checkInDlg because each dialog is built with a different OptionSettingDlgType.
         /// </summary>
         private OptionSettingsDlg m_checkInCloseDlg = null; //OnFileClose
-        private bool m_bSupportDepedency = true;
+        private bool m_bSupportDependency = true;
         private bool m_bSupportPublishDWF = true;
         private bool m_bSupportDeleteLocalCopy = true; 
         
@@ -248,7 +248,7 @@ namespace Connectivity.CVC.Forms
             this.m_checkInOnCloseCheckBox.Name = "m_checkInOnCloseCheckBox";
             this.m_helpProviderDialog.SetShowHelp(this.m_checkInOnCloseCheckBox,
                 ((bool)(resources.GetObject("m_checkInOnCloseCheckBox.ShowHelp"))));
-            this.m_checkInOnCloseCheckBox.CheckedChanged += new System.EventHandler(this.m_checkInCloseCheckBox_CheckedChanged);
+            this.m_checkInOnCloseCheckBox.CheckedChanged += new System.EventHandler(this.m_checkInOnCloseCheckBox_CheckedChanged);
             // 
             // m_checkInSettingsButton
             // 
@@ -341,7 +341,7 @@ namespace Connectivity.CVC.Forms
             {
                 // Dialogs created here get no OnHelp handler, unlike the ones built in the
                 // constructors.
-                m_checkInDlg = new OptionSettingsDlg(OptionSettingDlgType.CheckInDlg, m_bSupportPublishDWF, m_bSupportDepedency, m_bSupportDeleteLocalCopy);
+                m_checkInDlg = new OptionSettingsDlg(OptionSettingDlgType.CheckInDlg, m_bSupportPublishDWF, m_bSupportDependency, m_bSupportDeleteLocalCopy);
 
             }
             
@@ -354,7 +354,7 @@ namespace Connectivity.CVC.Forms
         {
             if (m_checkInCloseDlg == null)
             {
-                m_checkInCloseDlg = new OptionSettingsDlg(OptionSettingDlgType.CheckInDlgOnFileClose, m_bSupportPublishDWF, m_bSupportDepedency, m_bSupportDeleteLocalCopy); //OnFileClose
+                m_checkInCloseDlg = new OptionSettingsDlg(OptionSettingDlgType.CheckInDlgOnFileClose, m_bSupportPublishDWF, m_bSupportDependency, m_bSupportDeleteLocalCopy); //OnFileClose
 
             }
             m_checkInCloseDlg.ShowDialog();
@@ -413,7 +413,7 @@ namespace Connectivity.CVC.Forms
             }
         }
 
-        private void m_checkInCloseCheckBox_CheckedChanged(object sender, System.EventArgs e)
+        private void m_checkInOnCloseCheckBox_CheckedChanged(object sender, System.EventArgs e)
         {
             if (this.m_checkInOnCloseCheckBox.Checked)
             {

@@ -53,7 +53,7 @@ namespace Connectivity.CVC.Forms
 			InitializeItems();
 		}
 		#region Member variables 
-		private bool m_bSupportDepedency = true;
+		private bool m_bSupportDependency = true;
 		private bool m_bSupportPublishDWF = true;
 		private bool m_bSupportDeleteLocalCopy = true;
 		#endregion 
@@ -63,13 +63,13 @@ namespace Connectivity.CVC.Forms
 		/// <summary>
 		/// The support flags are assigned before InitializeItems, which reads them.
 		/// </summary>
-		public OptionSettingsDlg(OptionSettingDlgType dlgType, bool bSupportPublishDWF, bool bSupportDepedency, bool bSupportDeleteLocalCopy )
+		public OptionSettingsDlg(OptionSettingDlgType dlgType, bool bSupportPublishDWF, bool bSupportDependency, bool bSupportDeleteLocalCopy )
 		{
 			//
 			// Required for Windows Form Designer support
 			//
 			Util.FixFPU();
-			m_bSupportDepedency = bSupportDepedency;
+			m_bSupportDependency = bSupportDependency;
 			m_bSupportPublishDWF = bSupportPublishDWF;
 			m_bSupportDeleteLocalCopy = bSupportDeleteLocalCopy;
 			InitializeComponent();
@@ -301,7 +301,7 @@ namespace Connectivity.CVC.Forms
 			ShowHelp();
 		}
 
-		#region AutoImplemented Functions 
+		#region Public Member functions 
 		/// <summary>
 		/// Writes the check box states to the settings for the current dialog type. Any other type
 		/// stores nothing.

@@ -16,7 +16,7 @@ namespace Connectivity.CVC.Forms
 		const int _MCW_EM = 0x0008001F; // FPU MCW mask
 		const int _EM_INVALID =0x00000010; // Invalid
 		[DllImport("msvcrt.dll")]
-		private static extern int _controlfp( int IN_New, int IN_Mask);
+		private static extern int _controlfp( int newValue, int mask);
 		/// <summary>
 		/// Fix Floating Point Unit to avoid Invalid Operation Exceptions.
 		/// </summary>

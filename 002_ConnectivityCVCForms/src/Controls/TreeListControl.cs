@@ -111,8 +111,7 @@ namespace Connectivity.CVC.Forms.Controls
 
         /// <summary>
         /// The switch runs after InsertNode, so the inserted row first takes the previous
-        /// m_CheckState and is then overwritten here. parentNode is the file row itself, since the
-        /// list view has no folder row.
+        /// m_CheckState and is then overwritten here. The list view has no folder row.
         /// </summary>
         public void InitData(VaultTreeListNode node, bool bIsLibraryFolder)
         {
@@ -121,8 +120,7 @@ namespace Connectivity.CVC.Forms.Controls
 
             m_treelist.ClearNodes();
 
-            TreeListNode parentNode = null;
-            parentNode = InsertNode(VaultNode, ViewOption.eListView);
+            TreeListNode fileNode = InsertNode(VaultNode, ViewOption.eListView);
             m_treelist.BeginUpdate();
 
             // Checked out by me: ticked and locked. Checked out by someone else, or by me
@@ -132,21 +130,21 @@ namespace Connectivity.CVC.Forms.Controls
             {
                 case Util.CheckedOutStatus.eCheckedOutByMe:
                     m_bDisabled = true;
-                    parentNode.Tag = CheckState.Checked;
+                    fileNode.Tag = CheckState.Checked;
                     m_CheckState = CheckState.Checked;
                     this.Checked = true;
                     break;
                 case Util.CheckedOutStatus.eCheckedOutByOther:
                 case Util.CheckedOutStatus.eCheckedOutByMeOtherLocation:
                     m_bDisabled = true;
-                    parentNode.Tag = CheckState.Unchecked;
+                    fileNode.Tag = CheckState.Unchecked;
                     m_CheckState = CheckState.Unchecked;
                     this.Checked = false;
                     break;
                 case Util.CheckedOutStatus.eNotCheckedOut:
                 default:
                     m_bDisabled = false;
-                    parentNode.Tag = CheckState.Checked;
+                    fileNode.Tag = CheckState.Checked;
                     m_CheckState = CheckState.Checked;
                     this.Checked = true;
                     break;
@@ -166,7 +164,7 @@ namespace Connectivity.CVC.Forms.Controls
         {
             m_treelist.BeginUpdate();
             m_treelist.ClearNodes();
-            InsertNode(VaultNode, (m_viewMode == ViewOption.eListView ? ViewOption.eListView : ViewOption.eTreeView));
+            InsertNode(VaultNode, m_viewMode);
 
             CheckState checkstate = bChecked ? CheckState.Checked : CheckState.Unchecked;
 
@@ -260,8 +258,7 @@ namespace Connectivity.CVC.Forms.Controls
                 case ViewOption.eTreeView:
                     m_treelist.OptionsView.ShowRoot = true;
 
-                    DevExpress.XtraTreeList.Nodes.TreeListNode parentNode = null; 
-                    parentNode = m_treelist.AppendNode(new object[] { node.FolderPath }, null);
+                    DevExpress.XtraTreeList.Nodes.TreeListNode parentNode = m_treelist.AppendNode(new object[] { node.FolderPath }, null);
 
                     newNode = m_treelist.AppendNode(new object[] { node.FileName, node.RevisionName, node.LifecycleState }, parentNode);
                     m_treelist.ExpandAll();
@@ -336,16 +333,16 @@ namespace Connectivity.CVC.Forms.Controls
         {
             if (node.ParentNode != null)
             {
-                bool b = false;
+                bool differs = false;
                 for (int i = 0; i < node.ParentNode.Nodes.Count; i++)
                 {
                     if (!check.Equals(node.ParentNode.Nodes[i].Tag))
                     {
-                        b = !b;
+                        differs = true;
                         break;
                     }
                 }
-                node.ParentNode.Tag = (b ? CheckState.Indeterminate : check);
+                node.ParentNode.Tag = (differs ? CheckState.Indeterminate : check);
                 SetCheckedParentNodes(node.ParentNode, check);
             }
         }
@@ -456,18 +453,18 @@ namespace Connectivity.CVC.Forms.Controls
             {
                 DevExpress.XtraTreeList.TreeListHitInfo info = m_treelist.CalcHitInfo(new System.Drawing.Point(e.X, e.Y));
 
-                ContextMenuStrip singFileFolderContextMenu = null;
+                ContextMenuStrip singleFileFolderContextMenu = null;
                 if (info.HitInfoType == DevExpress.XtraTreeList.HitInfoType.Cell)
                 {
                     if (info.Node == null)
                         return;
 
                     m_treelist.FocusedNode = info.Node;
-                    singFileFolderContextMenu = GetFileFolderContextMenu(info.Node);
+                    singleFileFolderContextMenu = GetFileFolderContextMenu(info.Node);
                 }
 
-                if (singFileFolderContextMenu != null)
-                    singFileFolderContextMenu.Show(m_treelist, e.X, e.Y);
+                if (singleFileFolderContextMenu != null)
+                    singleFileFolderContextMenu.Show(m_treelist, e.X, e.Y);
             }
         }
 

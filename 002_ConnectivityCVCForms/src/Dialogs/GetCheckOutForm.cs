@@ -36,8 +36,7 @@ namespace Connectivity.CVC.Forms.Dialogs
 
         private void SetFormFont()
         {
-            Font iconTitleFont = Connectivity.Common.SystemFonts.IconTitleFont;
-            this.Font = iconTitleFont;
+            this.Font = Connectivity.Common.SystemFonts.IconTitleFont;
         }
 
         private void ResetFormSize()
@@ -258,14 +257,13 @@ namespace Connectivity.CVC.Forms.Dialogs
         {
             set
             {
-                Util.CheckedOutStatus status = (Util.CheckedOutStatus)value;
-                this.m_treeList.FileCheckedOutStatus = status;
+                this.m_treeList.FileCheckedOutStatus = (Util.CheckedOutStatus)value;
             }
         }
 
         public string Comments
         {
-            get { return m_richTextBoxComments.Text.ToString(); }
+            get { return m_richTextBoxComments.Text; }
         }
 
 
