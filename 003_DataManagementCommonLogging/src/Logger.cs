@@ -141,7 +141,7 @@ namespace DataManagement.Common.Logging
 
 
 
-            public class Categorys
+            public class Categories
             {
                 /// <summary>
                 /// Logging uses this as the Category for LogEntries that it generates
@@ -518,8 +518,7 @@ namespace DataManagement.Common.Logging
         {
             get
             {
-                var appName = ConfigurationManager.AppSettings.Get(Constants.LoggingServiceCfg_ApplicationName);
-                return appName;
+                return ConfigurationManager.AppSettings.Get(Constants.LoggingServiceCfg_ApplicationName);
             }
         }
 
@@ -604,8 +603,7 @@ namespace DataManagement.Common.Logging
         {
             get
             {
-                var val = ConfigurationManager.AppSettings.Get(Constants.LoggingClientWcfExtType);
-                return val;
+                return ConfigurationManager.AppSettings.Get(Constants.LoggingClientWcfExtType);
             }
         }
 
@@ -614,8 +612,7 @@ namespace DataManagement.Common.Logging
         {
             get
             {
-                var val = ConfigurationManager.AppSettings.Get(Constants.LoggingServerWcfExtType);
-                return val;
+                return ConfigurationManager.AppSettings.Get(Constants.LoggingServerWcfExtType);
             }
         }
 
@@ -625,8 +622,7 @@ namespace DataManagement.Common.Logging
         {
             get
             {
-                var val = ConfigurationManager.AppSettings.Get(Constants.LoggingClientWseExtType);
-                return val;
+                return ConfigurationManager.AppSettings.Get(Constants.LoggingClientWseExtType);
             }
         }
 
@@ -634,8 +630,7 @@ namespace DataManagement.Common.Logging
         {
             get
             {
-                var val = ConfigurationManager.AppSettings.Get(Constants.LoggingServerWseExtType);
-                return val;
+                return ConfigurationManager.AppSettings.Get(Constants.LoggingServerWseExtType);
             }
         }
 
@@ -898,7 +893,7 @@ namespace DataManagement.Common.Logging
                         // This first write tests whether the Enterprise Library configuration can
                         // be loaded. If it throws, logging stays off for the life of the process
                         // and the exception is kept in LoggingInitializationException.
-                        Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(new LogEntry("Application logging subsystem initialized", Constants.Categorys.LoggingLibrary, 0, 0, TraceEventType.Information, string.Empty, null));
+                        Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(new LogEntry("Application logging subsystem initialized", Constants.Categories.LoggingLibrary, 0, 0, TraceEventType.Information, string.Empty, null));
                         m_initialized = true;
 
                         // Now that we've initialized, lets get the timer going, for our dispatching out of dispatch queue....
@@ -1155,7 +1150,7 @@ namespace DataManagement.Common.Logging
             log.TimeStamp = messageEnd.EndTime != null ? messageEnd.EndTime.Value : DateTime.UtcNow;
             // An end message from this path always has the fixed text and carries no parent or
             // thread information.
-            log.Message = "End Log Message";
+            log.Message = Constants.PropertyValues.LogMessageEnd_Message;
             log.Categories.Add(messageEnd.Category);
             log.Severity = messageEnd.Severity;
 
@@ -1200,7 +1195,7 @@ namespace DataManagement.Common.Logging
             // For example, a start time of 10:00:00.000 UTC with 1.5 s elapsed gives an end
             // timestamp of 10:00:01.500 UTC, unless endTimeUTC is passed.
             log.TimeStamp = endTimeUTC != null ? endTimeUTC.Value : timeStamp;
-            log.Message = MessagingUtils.StringExtensions.IsNullOrWhiteSpace(message) == true ? "End Log Message" : message;
+            log.Message = MessagingUtils.StringExtensions.IsNullOrWhiteSpace(message) == true ? Constants.PropertyValues.LogMessageEnd_Message : message;
             log.Categories.Add(logMessCtxt.Category);
             if (eventType != null && eventType.HasValue)
             {

@@ -34,14 +34,12 @@ namespace DataManagement.Common.Logging.Internal
         {
             // Gives default(T) for an empty slot when T is a reference type; for a value type an
             // empty slot throws when cast.
-            T contextData = (T)CallContext.GetData(typeof(T).ToString());
-            return contextData;
+            return (T)CallContext.GetData(typeof(T).ToString());
         }
 
         public static T GetCallcontextLogicalData<T>()
         {
-            T contextData = (T)CallContext.LogicalGetData(typeof(T).ToString());
-            return contextData;
+            return (T)CallContext.LogicalGetData(typeof(T).ToString());
         }
 
         public static void FreeCallcontextData<T>()

@@ -54,7 +54,7 @@ namespace DataManagement.Common.Logging.Threading
         /// Subscribed only once DoWork starts, and added after the first progress handler, so it
         /// runs after the push and pops the same id again.
         /// </summary>
-        private void LoggingBackgroundWorker_ProgressChanged2(object sender, ProgressChangedEventArgs e)
+        private void LoggingBackgroundWorker_AfterProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             if (ParentThreadCurrentBeginMessageId.HasValue)
             {
@@ -70,23 +70,24 @@ namespace DataManagement.Common.Logging.Threading
         private void LoggingBackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             // The balancing pop handlers are hooked up at the start of each run and unhooked in
-            // RunWorkerCompleted2, so they are attached only while a run is in progress.
-            ProgressChanged += LoggingBackgroundWorker_ProgressChanged2;
-            RunWorkerCompleted += LoggingBackgroundWorker_RunWorkerCompleted2;
+            // LoggingBackgroundWorker_AfterRunWorkerCompleted, so they are attached only while a
+            // run is in progress.
+            ProgressChanged += LoggingBackgroundWorker_AfterProgressChanged;
+            RunWorkerCompleted += LoggingBackgroundWorker_AfterRunWorkerCompleted;
 
-            var LoggingWorker = sender as LoggingBackgroundWorker;
+            var loggingWorker = sender as LoggingBackgroundWorker;
 
-            if (LoggingWorker == null) return;
+            if (loggingWorker == null) return;
 
-            var ThreadingThreadInfo = (LoggingWorker.ParentThreadInfo == null) ? null : LoggingWorker.ParentThreadInfo.Current;
+            var parentThreadInfo = (loggingWorker.ParentThreadInfo == null) ? null : loggingWorker.ParentThreadInfo.Current;
 
             // DoWork runs on a pool thread, so the parent thread info and description have to be
             // set here before the body logs anything.
-            CurrentThread_ParentAndCurrentThreadInfo.Set(ThreadingThreadInfo, LoggingWorker.Description);
+            CurrentThread_ParentAndCurrentThreadInfo.Set(parentThreadInfo, loggingWorker.Description);
 
-            if (LoggingWorker.ParentThreadCurrentBeginMessageId.HasValue)
+            if (loggingWorker.ParentThreadCurrentBeginMessageId.HasValue)
             {
-                CurrentThread_LogMessageStack.Add(LoggingWorker.ParentThreadCurrentBeginMessageId.Value);
+                CurrentThread_LogMessageStack.Add(loggingWorker.ParentThreadCurrentBeginMessageId.Value);
             }
         }
 
@@ -109,7 +110,7 @@ namespace DataManagement.Common.Logging.Threading
         }
 
         /// <summary>
-        /// Pushes the parent id for the completion handlers; RunWorkerCompleted2 is added later, so
+        /// Pushes the parent id for the completion handlers; LoggingBackgroundWorker_AfterRunWorkerCompleted is added later, so
         /// it runs afterwards and pops it.
         /// </summary>
         void LoggingBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -124,10 +125,10 @@ namespace DataManagement.Common.Logging.Threading
         /// Unsubscribes itself and the second progress handler first, so a reused worker does not
         /// pile up a set of pop handlers for each run.
         /// </summary>
-        void LoggingBackgroundWorker_RunWorkerCompleted2(object sender, RunWorkerCompletedEventArgs e)
+        void LoggingBackgroundWorker_AfterRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            ProgressChanged -= LoggingBackgroundWorker_ProgressChanged2;
-            RunWorkerCompleted -= LoggingBackgroundWorker_RunWorkerCompleted2;
+            ProgressChanged -= LoggingBackgroundWorker_AfterProgressChanged;
+            RunWorkerCompleted -= LoggingBackgroundWorker_AfterRunWorkerCompleted;
 
             if (ParentThreadCurrentBeginMessageId.HasValue)
             {

@@ -9,7 +9,7 @@ namespace DataManagement.Common.Logging.Utils
     /// Defines a synchronization context that post/send the call back to the remoting context.
     /// </summary>
     [SuppressMessage( "Microsoft.Usage", "CA1816:CallGCSuppressFinalizeCorrectly", Justification = "Disable for this class." )]
-    internal sealed class ContextSynchronizationContext : PassThroughSynchronizationConext
+    internal sealed class ContextSynchronizationContext : PassThroughSynchronizationContext
     {
         // The remoting context to call back to.
         private readonly Context m_context;

@@ -389,7 +389,7 @@ namespace DataManagement.Common.Logging.Utils
             }
 
             // Null leaves the severity to the logger. Only a recorded error sets Error.
-            TraceEventType? tt = null;
+            TraceEventType? traceEventType = null;
 
             using (new StopwatchStartAndStop(logClientWcfMethodData.TotalLoggingOverheadSW))
             {
@@ -399,7 +399,7 @@ namespace DataManagement.Common.Logging.Utils
                 {
                     logClientWcfMethodData.SetOutputProp("Exception", logClientWcfMethodData.Error);
 
-                    tt = TraceEventType.Error;
+                    traceEventType = TraceEventType.Error;
                 }
                 else
                 {
@@ -475,7 +475,7 @@ namespace DataManagement.Common.Logging.Utils
             // gives T+180 ms.
             long endTime = logClientWcfMethodData.BeginRequestDateTime.Ticks + (totalLoggingTime - (reqLoggingOverhead + respLoggingOverhead));
 
-            Logger.LogMessageEnd(logClientWcfMethodData.LogMessageContext, String.Empty, tt, new DateTime(endTime, DateTimeKind.Utc), logClientWcfMethodData.OutputProps);
+            Logger.LogMessageEnd(logClientWcfMethodData.LogMessageContext, String.Empty, traceEventType, new DateTime(endTime, DateTimeKind.Utc), logClientWcfMethodData.OutputProps);
         }
 
         /// <summary>

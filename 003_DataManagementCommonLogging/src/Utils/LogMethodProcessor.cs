@@ -72,8 +72,7 @@ namespace DataManagement.Common.Logging.Utils
                     ++i;
                 }
 
-                var propVal1 = new PropertyValueObjectComposite( inArgs );
-                msgData.Add( "InArgs", propVal1 );
+                msgData.Add( "InArgs", new PropertyValueObjectComposite( inArgs ) );
             }
 
             // SubCategory is filled in once, from the first intercepted call, and kept for every
@@ -162,8 +161,7 @@ namespace DataManagement.Common.Logging.Utils
                         ++i;
                     }
 
-                    var propVal1 = new PropertyValueObjectComposite( outArgs );
-                    msgData.Add( "OutArgs", propVal1 );
+                    msgData.Add( "OutArgs", new PropertyValueObjectComposite( outArgs ) );
                 }
             }
 

@@ -113,11 +113,11 @@ namespace DataManagement.Common.Logging.Utils
             {
                 // The setting is expected as "TypeName,AssemblyName". Only the first two
                 // comma-separated parts are used, and any failure is logged and ignored.
-                string str = Logger.ServerWseExtType;
-                if (!str.IsNullOrWhiteSpace())
+                string logServerWseExtType = Logger.ServerWseExtType;
+                if (!logServerWseExtType.IsNullOrWhiteSpace())
                 {
-                    var ns = str.Split(',');
-                    m_ILogServerWseExtension = Assembly.Load(ns[1]).CreateInstance(ns[0], true) as ILogServerWseExtension;
+                    var typeNameParts = logServerWseExtType.Split(',');
+                    m_ILogServerWseExtension = Assembly.Load(typeNameParts[1]).CreateInstance(typeNameParts[0], true) as ILogServerWseExtension;
                 }
             }
             catch (Exception ex)
@@ -362,24 +362,24 @@ namespace DataManagement.Common.Logging.Utils
                     OutputProps.Add("RespSize", "?");
                     // Logging overhead is whatever the total stopwatch counted beyond the three
                     // stages. For example, 40 ms in total with 35 ms of stages leaves 5 ms.
-                    var sw = TotalDurationSW.Elapsed.Ticks - duration;
+                    var overheadTicks = TotalDurationSW.Elapsed.Ticks - duration;
                     OutputProps.Add("RespLoggingOverhead", new TimeSpan(TotalDurationSW.Elapsed.Ticks - duration));
 
                     // Communicate the time it too the client to receive the partial response for logging
-                    var context2 = HttpContext.Current;
+                    var currentContext = HttpContext.Current;
                     
-                    if (context2 != null && context2.Response != null)
+                    if (currentContext != null && currentContext.Response != null)
                     {
                         var header = LogServerHttpHeader.HttpHeader(DeserializationSW.Elapsed.Ticks,
                                                                     CallMethodSW.Elapsed.Ticks,
                                                                     SerializationSW.Elapsed.Ticks,
-                                                                    sw);
+                                                                    overheadTicks);
                         
                         // Adding a header can throw once the response has started to be sent. The
                         // header is optional, so the failure is ignored.
                         try
                         {
-                            context2.Response.AddHeader("ServerLogProps", header);
+                            currentContext.Response.AddHeader("ServerLogProps", header);
                         }
                         catch
                         {
@@ -481,7 +481,7 @@ namespace DataManagement.Common.Logging.Utils
         const string LOG_CATEGORY = "WebServiceCall";
 
         private Guid? Id { get; set; }
-        private long BeforeDeserialize_Start { get; set; }
+        private long BeforeSerialize_Start { get; set; }
         private Logger.LogMessageContext LogMessageContext { get; set; }
 
         static LogClientSoapExtension()
@@ -496,11 +496,11 @@ namespace DataManagement.Common.Logging.Utils
             {
                 // This uses the same "TypeName,AssemblyName" format as the server side. A failure
                 // only disables the WSE extension.
-                string str = Logger.ClientWseExtType;
-                if (!str.IsNullOrWhiteSpace())
+                string logClientWseExtType = Logger.ClientWseExtType;
+                if (!logClientWseExtType.IsNullOrWhiteSpace())
                 {
-                    var ns = str.Split(',');
-                    m_ILogClientWseExtension = Assembly.Load(ns[1]).CreateInstance(ns[0], true) as ILogClientWseExtension;
+                    var typeNameParts = logClientWseExtType.Split(',');
+                    m_ILogClientWseExtension = Assembly.Load(typeNameParts[1]).CreateInstance(typeNameParts[0], true) as ILogClientWseExtension;
                 }
             }
             catch (Exception ex)
@@ -593,8 +593,7 @@ namespace DataManagement.Common.Logging.Utils
                     if (inArgs != null)
                         InputProps.Add("InArgs", inArgs);
 
-                    var dt = DateTime.UtcNow;
-                    this.BeforeDeserialize_Start = dt.Ticks;
+                    this.BeforeSerialize_Start = DateTime.UtcNow.Ticks;
                     SerializationSW.Start();
                     break;
 
@@ -634,7 +633,7 @@ namespace DataManagement.Common.Logging.Utils
                         message.MethodInfo.Name,
                         TraceEventType.Information,
                         (int)LogEventType.Medium,
-                        new DateTime(BeforeDeserialize_Start,DateTimeKind.Utc),
+                        new DateTime(BeforeSerialize_Start,DateTimeKind.Utc),
                         InputProps, true);
 
                     CallMethodSW.Start();
@@ -722,7 +721,7 @@ namespace DataManagement.Common.Logging.Utils
                     Logger.LogMessageEnd(
                         LogMessageContext, string.Empty,
                          traceEventType,
-                         new DateTime(BeforeDeserialize_Start + (executeDuration - serverLogOverheadTicks), DateTimeKind.Utc),
+                         new DateTime(BeforeSerialize_Start + (executeDuration - serverLogOverheadTicks), DateTimeKind.Utc),
                          OutputProps
                          );
 

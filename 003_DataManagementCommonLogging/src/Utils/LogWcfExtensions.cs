@@ -156,13 +156,13 @@ namespace DataManagement.Common.Logging.Utils
         {
             try
             {
-                string securityEncryptExtType = Logger.ServerWcfExtType;
-                if (!securityEncryptExtType.IsNullOrWhiteSpace())
+                string logServerWcfExtType = Logger.ServerWcfExtType;
+                if (!logServerWcfExtType.IsNullOrWhiteSpace())
                 {
                     // The setting is expected in the form "Type, Assembly". Anything else makes
                     // the lookup fail, the exception is logged, and the extension stays null.
-                    string[] full_assembly_class_name = securityEncryptExtType.Split(new char[] { ',' });
-                    m_ILogServerWcfExtension = Assembly.Load(full_assembly_class_name[1]).CreateInstance(full_assembly_class_name[0], true) as ILogServerWcfExtension;
+                    string[] typeNameParts = logServerWcfExtType.Split(new char[] { ',' });
+                    m_ILogServerWcfExtension = Assembly.Load(typeNameParts[1]).CreateInstance(typeNameParts[0], true) as ILogServerWcfExtension;
                 }
             }
             catch (Exception exc)
@@ -200,10 +200,10 @@ namespace DataManagement.Common.Logging.Utils
                     sd.SetInputProp("Url", request.Properties.Via.AbsoluteUri);
 
                     // the following assumes App-hosted service. Svc is OK, but WinSvc/WinForms/console won't have a HttpContext
-                    HttpContext cs = HttpContext.Current;
-                    if (cs != null && cs.Request != null)
+                    HttpContext httpContext = HttpContext.Current;
+                    if (httpContext != null && httpContext.Request != null)
                     {
-                        LogClientHttpHeader client_props = LogClientHttpHeader.Parse(cs);
+                        LogClientHttpHeader client_props = LogClientHttpHeader.Parse(httpContext);
                         if (client_props != null)
                         {
                             sd.UseHttpHeader = true;
@@ -212,10 +212,10 @@ namespace DataManagement.Common.Logging.Utils
                             sd.SetInputProp("ReqMachine", client_props.Machine);
                         }
 
-                        sd.SetInputProp("UserHostAddress", cs.Request.UserHostAddress);
-                        sd.SetInputProp("ReqSize", cs.Request.ContentLength);
+                        sd.SetInputProp("UserHostAddress", httpContext.Request.UserHostAddress);
+                        sd.SetInputProp("ReqSize", httpContext.Request.ContentLength);
 
-                        NameValueCollection server_data = new NameValueCollection(cs.Request.ServerVariables);
+                        NameValueCollection server_data = new NameValueCollection(httpContext.Request.ServerVariables);
                         Dictionary<string, Object> server_arg_dict = new Dictionary<string, object>();
                         foreach (string key in server_data.Keys)
                         {
@@ -523,12 +523,12 @@ namespace DataManagement.Common.Logging.Utils
                 // message.
                 if (sd.UseHttpHeader)
                 {
-                    HttpContext cs = HttpContext.Current;
-                    if (cs != null && cs.Response != null)
+                    HttpContext httpContext = HttpContext.Current;
+                    if (httpContext != null && httpContext.Response != null)
                     {
                         try
                         {
-                            cs.Response.AddHeader("ServerLogProps", server_props);
+                            httpContext.Response.AddHeader("ServerLogProps", server_props);
                         }
                         catch { }
                     }

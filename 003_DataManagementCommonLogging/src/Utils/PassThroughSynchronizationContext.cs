@@ -7,11 +7,11 @@ namespace DataManagement.Common.Logging.Utils
     /// A synchronization context that posts and sends through another one (or the thread pool when
     /// there is none), and lets the derived class decide how the callback itself is run.
     /// </summary>
-    internal abstract class PassThroughSynchronizationConext : SynchronizationContext
+    internal abstract class PassThroughSynchronizationContext : SynchronizationContext
     {
         private readonly SynchronizationContext m_passThroughSyncContext;
 
-        protected PassThroughSynchronizationConext(SynchronizationContext passThroughSyncContext)
+        protected PassThroughSynchronizationContext(SynchronizationContext passThroughSyncContext)
         {
             m_passThroughSyncContext = passThroughSyncContext;
         }
