@@ -77,8 +77,8 @@ namespace DataManagement.Common.Messaging
         {
             if (!(obj is MessageBase)) { return false; }
 
-            var iNext = (MessageBase)obj;
-            return _InternalId.Equals(iNext._InternalId);
+            var other = (MessageBase)obj;
+            return _InternalId.Equals(other._InternalId);
         }
 
 

@@ -21,7 +21,7 @@ namespace DataManagement.Common.Messaging
             if (!EnsureWriter()) { return false; }
 
             string serializedObject = string.Empty;
-            if (!PropertyValueObjectSerializerManager.SerializeObjectToString((MessageBase)message, out serializedObject))
+            if (!PropertyValueObjectSerializerManager.SerializeObjectToString(message, out serializedObject))
             {
                 return false;
             }

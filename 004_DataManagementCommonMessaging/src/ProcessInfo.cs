@@ -90,8 +90,8 @@ namespace DataManagement.Common.Messaging
         public override bool Equals(object obj)
         {
             if (!(obj is ProcessInfo)) { return false; }
-            var iNext = (ProcessInfo)obj;
-            return InternalId.Equals(iNext.InternalId);
+            var other = (ProcessInfo)obj;
+            return InternalId.Equals(other.InternalId);
         }
 
 

@@ -33,10 +33,10 @@ namespace DataManagement.Common.Messaging
         public override bool Equals(object obj)
         {
             if (!(obj is ThreadInfo)) { return false; }
-            var iNext = (ThreadInfo)obj;
-            if (Id.Equals(iNext.Id))
+            var other = (ThreadInfo)obj;
+            if (Id.Equals(other.Id))
             {
-                return InstanceId.Equals(iNext.InstanceId);
+                return InstanceId.Equals(other.InstanceId);
             }
             return false;
         }
