@@ -162,13 +162,12 @@ namespace DWFGenerator
             // Versions outside 17 to 19 fall back to the 2010 2D category whatever the document
             // type.
             OptionCategory eCate = OptionCategory.Invetor2010Level2D;
-            long iVersion = inventorVersion;
 
-            if (iVersion <= 19 && iVersion >= 17)
+            if (inventorVersion <= 19 && inventorVersion >= 17)
             {
                 // Offsets from 17 pick the category, e.g. version 18 gives 1 and so the 2011
                 // categories.
-                switch (iVersion - 17)
+                switch (inventorVersion - 17)
                 {
                     case (2) :
                         if (docType == SourceDocumentTypeEnum.Inventor2D)

@@ -26,7 +26,7 @@ namespace DWFGenerator
         }
 
         /// <summary>
-        /// Create the ACCAD DWF publish engine.
+        /// Create the generic DWF engine.
         /// </summary>
         /// <returns></returns>
         public static IDWFCreateEngine CreateGenericDWFEngine()

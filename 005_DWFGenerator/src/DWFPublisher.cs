@@ -48,8 +48,7 @@ namespace DWFGenerator
                     return (PublishResult)(-1L);
                 }
 
-                ApplicationAddIns AppAddIns = null;
-                AppAddIns = objInventor.ApplicationAddIns;
+                ApplicationAddIns AppAddIns = objInventor.ApplicationAddIns;
 
                 // The publisher is looked up by a fixed add-in class id. Activation is needed
                 // before the add-in can be cast to a translator and used.
@@ -119,10 +118,9 @@ namespace DWFGenerator
             long retVal = -1L;
             try
             {
-                Document pDocument = objDocument;
-                if (pDocument != null)
+                if (objDocument != null)
                 {
-                    retVal = (long)this.ExportDWF(m_objInventorApplication, pDocument, strDestinationFileName);
+                    retVal = (long)this.ExportDWF(m_objInventorApplication, objDocument, strDestinationFileName);
                 }
             }
             catch (Exception ex)
@@ -475,7 +473,7 @@ namespace DWFGenerator
 
         #endregion method interfaces
 
-        #region mothods
+        #region methods
 
         /// <summary>
         /// 设置发布DWF参数
@@ -620,10 +618,9 @@ namespace DWFGenerator
             #region work with part/assembly
             oOptions.set_Value("Enable_Large_Assembly_Mode", OptionSetting.LargeAssemblyMode);
 
-            if ((int)DocumentTypeEnum.kPartDocumentObject == (int)docType)
+            if (DocumentTypeEnum.kPartDocumentObject == docType)
             {
-                PartDocument pPartDoc = null;
-                pPartDoc = objDoc as PartDocument;
+                PartDocument pPartDoc = objDoc as PartDocument;
                 if (pPartDoc != null)
                 {
                     if (pPartDoc.ComponentDefinition.IsiPartFactory)
@@ -633,10 +630,9 @@ namespace DWFGenerator
                 }
             }
 
-            if ((int)DocumentTypeEnum.kAssemblyDocumentObject == (int)docType)
+            if (DocumentTypeEnum.kAssemblyDocumentObject == docType)
             {
-                AssemblyDocument pAssemblyDoc = null;
-                pAssemblyDoc = objDoc as AssemblyDocument;
+                AssemblyDocument pAssemblyDoc = objDoc as AssemblyDocument;
                 if (pAssemblyDoc != null)
                 {
                     // include other design views
@@ -644,19 +640,17 @@ namespace DWFGenerator
 
                     if (OptionSetting.IncludeDesignViews)
                     {
-                        DesignViewRepresentations oDVRs = null;
-                        oDVRs = pAssemblyDoc.ComponentDefinition.RepresentationsManager.DesignViewRepresentations;
+                        DesignViewRepresentations oDVRs = pAssemblyDoc.ComponentDefinition.RepresentationsManager.DesignViewRepresentations;
                         // Representation collections are 1-based. Keys use the collection index,
                         // so gaps appear where a view is neither master nor public; for example
                         // Design_View1 and Design_View3.
                         for (int i = 1; i <= oDVRs.Count; i++)
                         {
                             DesignViewRepresentation pDVR = oDVRs[i];
-                            if ((int)DesignViewTypeEnum.kMasterDesignViewType == (int)pDVR.DesignViewType
-                                || (int)DesignViewTypeEnum.kPublicDesignViewType == (int)pDVR.DesignViewType)
+                            if (DesignViewTypeEnum.kMasterDesignViewType == pDVR.DesignViewType
+                                || DesignViewTypeEnum.kPublicDesignViewType == pDVR.DesignViewType)
                             {
-                                NameValueMap pDVR_P = null;
-                                pDVR_P = objInventor.TransientObjects.CreateNameValueMap();
+                                NameValueMap pDVR_P = objInventor.TransientObjects.CreateNameValueMap();
                                 pDVR_P.Add("Name", pDVR.Name);
                                 string DVNAME = "Design_View" + i.ToString("D");
                                 oDVPairs.set_Value(DVNAME, pDVR_P);
@@ -668,8 +662,7 @@ namespace DWFGenerator
                     NameValueMap oRPs = objInventor.TransientObjects.CreateNameValueMap();
                     if (OptionSetting.IncludePositionalReps)
                     {
-                        PositionalRepresentations oPRs = null;
-                        oPRs = pAssemblyDoc.ComponentDefinition.RepresentationsManager.PositionalRepresentations;
+                        PositionalRepresentations oPRs = pAssemblyDoc.ComponentDefinition.RepresentationsManager.PositionalRepresentations;
                         // Positional representations are listed only when there is more than one.
                         // An empty map is still set.
                         if (oPRs.Count > 1)
@@ -677,8 +670,7 @@ namespace DWFGenerator
                             for (int i = 1; i <= oPRs.Count; i++)
                             {
                                 PositionalRepresentation pPR = oPRs[i];
-                                NameValueMap pPR_P = null;
-                                pPR_P = objInventor.TransientObjects.CreateNameValueMap();
+                                NameValueMap pPR_P = objInventor.TransientObjects.CreateNameValueMap();
                                 pPR_P.Add("Name", pPR.Name);
                                 string RPNAME = "Positional_Representation" + i.ToString("D");
                                 oRPs.set_Value(RPNAME, pPR_P);
@@ -696,7 +688,7 @@ namespace DWFGenerator
             #endregion work with part/assembly
 
             #region animations
-            if ((int)DocumentTypeEnum.kPresentationDocumentObject == (int)docType)
+            if (DocumentTypeEnum.kPresentationDocumentObject == docType)
             {
                 if (OptionSetting.IncludeAnimations == true)
                 {
@@ -710,10 +702,9 @@ namespace DWFGenerator
                         {
                             PresentationExplodedView pPresExplodeView = pPresExplodeViews[i];
                             System.Console.WriteLine(pPresExplodeView.Name);
-                            NameValueMap pOneVIew = null;
-                            pOneVIew = objInventor.TransientObjects.CreateNameValueMap();
-                            pOneVIew.Add("Name", pPresExplodeView.Name);
-                            pPresViews.set_Value("Presentation" + i.ToString(), pOneVIew);
+                            NameValueMap pOneView = objInventor.TransientObjects.CreateNameValueMap();
+                            pOneView.Add("Name", pPresExplodeView.Name);
+                            pPresViews.set_Value("Presentation" + i.ToString(), pOneView);
                         }
                         oOptions.set_Value("Presentations", pPresViews);
                     }
@@ -800,18 +791,15 @@ namespace DWFGenerator
             // model.
             if (!bIncludeAllMembers)//Publish only the active iPart member
             {
-                iPartTableRow pRow = null;
-                pRow = oPartDoc.ComponentDefinition.iPartFactory.DefaultRow;
+                iPartTableRow pRow = oPartDoc.ComponentDefinition.iPartFactory.DefaultRow;
                 if (pRow != null)
                 {
                     string iPartMemName = pRow.MemberName;
                     string MemberSerial = "Member1";
 
-                    NameValueMap POneiParts = null;
-                    POneiParts = oInventor.TransientObjects.CreateNameValueMap();
+                    NameValueMap POneiParts = oInventor.TransientObjects.CreateNameValueMap();
 
-                    NameValueMap pOneiPart = null;
-                    pOneiPart = oInventor.TransientObjects.CreateNameValueMap();
+                    NameValueMap pOneiPart = oInventor.TransientObjects.CreateNameValueMap();
                     pOneiPart.set_Value("Name", iPartMemName);
                     pOneiPart.set_Value("3DModel", true);
 
@@ -845,23 +833,20 @@ namespace DWFGenerator
 
             if (!bIncludeAllMembers) //Publish only the active iAssembly member
             {
-                iAssemblyTableRow pRow = null;
-                pRow = oAssemblyDoc.ComponentDefinition.iAssemblyFactory.DefaultRow;
+                iAssemblyTableRow pRow = oAssemblyDoc.ComponentDefinition.iAssemblyFactory.DefaultRow;
                 if (pRow != null)
                 {
-                    string iPartMemName = pRow.MemberName;
+                    string iAssemblyMemName = pRow.MemberName;
                     string MemberSerial = "Member1";
 
-                    NameValueMap pOneiPartS = null;
-                    pOneiPartS = oInventor.TransientObjects.CreateNameValueMap();
+                    NameValueMap pOneiAssemblies = oInventor.TransientObjects.CreateNameValueMap();
 
-                    NameValueMap pOneiPart = null;
-                    pOneiPart = oInventor.TransientObjects.CreateNameValueMap();
-                    pOneiPart.set_Value("Name", iPartMemName);
-                    pOneiPart.set_Value("3DModel", true);
+                    NameValueMap pOneiAssembly = oInventor.TransientObjects.CreateNameValueMap();
+                    pOneiAssembly.set_Value("Name", iAssemblyMemName);
+                    pOneiAssembly.set_Value("3DModel", true);
 
-                    pOneiPartS.set_Value(MemberSerial, pOneiPart);
-                    oOptions.set_Value("iAssemblies", pOneiPartS);
+                    pOneiAssemblies.set_Value(MemberSerial, pOneiAssembly);
+                    oOptions.set_Value("iAssemblies", pOneiAssemblies);
                 }
                 else
                 {
@@ -870,7 +855,7 @@ namespace DWFGenerator
             }
             return nRetVal;
         }
-        #endregion mothods
+        #endregion methods
 
         #region members
 

@@ -46,7 +46,7 @@ namespace DWFGenerator
             return DWFGeneratorStatusEnum.FileTypeNotSupport;
         }
 
-        public DWFGeneratorResult CreateDWFFile(string scrFileName, ArrayList layoutList)
+        public DWFGeneratorResult CreateDWFFile(string srcFileName, ArrayList layoutList)
         {
             return new DWFGeneratorResult(DWFGeneratorStatusEnum.FileTypeNotSupport, null);
         }

@@ -11,7 +11,7 @@ namespace DWFGenerator
 
         DWFGeneratorStatusEnum CreateDWFFile(string srcFileName, string destFileName, ArrayList layoutList);
 
-        DWFGeneratorResult CreateDWFFile(string scrFileName, ArrayList layoutList);
+        DWFGeneratorResult CreateDWFFile(string srcFileName, ArrayList layoutList);
 
         void Release();
 
