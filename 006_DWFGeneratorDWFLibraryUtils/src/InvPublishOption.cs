@@ -317,9 +317,9 @@ namespace DWFGenerator.DWFLibrary.Utils
                 optionList.Add(massPropertiesProp);
 
                 // SheetMetalFlatPattern (bool)
-                PublishOptionProperty flatPattenProp =
+                PublishOptionProperty flatPatternProp =
                     new PublishOptionProperty(Resource.publishOptionSheetMetalFlatPattern, typeof(bool), this.SheetMetalFlatPattern, "set_SheetMetalFlatPattern");
-                optionList.Add(flatPattenProp);
+                optionList.Add(flatPatternProp);
 
                 // SheetMetalStyleInformation (bool)
                 PublishOptionProperty styleInfoProp =

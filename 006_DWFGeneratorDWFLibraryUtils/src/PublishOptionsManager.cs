@@ -248,7 +248,7 @@ namespace DWFGenerator.DWFLibrary.Utils
             {
                 // Returns a clone of the matching default, so callers may change it freely. An
                 // unknown or null ID gives null.
-                foreach (PublishOption oPublishOption in s_defaultOptions) // Use static defintion of options.
+                foreach (PublishOption oPublishOption in s_defaultOptions) // Use static definition of options.
                 {
                     if (id == oPublishOption.ID)
                     {
