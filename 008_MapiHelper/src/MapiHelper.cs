@@ -83,21 +83,21 @@ using System.Collections.Generic;
             }
         }
 
-        protected void raise_OnItemAdded(object value0, ItemNotificationArg value1)
+        protected void raise_OnItemAdded(object sender, ItemNotificationArg arg)
         {
             ItemAddedHandler handler = this.OnItemAdded;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, arg);
 
             }
         }
-        protected void raise_OnItemRemoved(object value0, ItemNotificationArg value1)
+        protected void raise_OnItemRemoved(object sender, ItemNotificationArg arg)
         {
             ItemRemovedHandler handler = this.OnItemRemoved;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, arg);
 
             }
         }
