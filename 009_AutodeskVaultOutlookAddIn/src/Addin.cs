@@ -336,7 +336,7 @@ namespace Autodesk.Vault.Outlook.AddIn
             // Controls without an image return null, which leaves the ribbon's own image handling
             // in place.
             if (image != null)
-                return ImageConverter.GettIPictureDispFromPicture(image);
+                return ImageConverter.GetIPictureDispFromPicture(image);
             return null;
         }
 
@@ -391,11 +391,11 @@ namespace Autodesk.Vault.Outlook.AddIn
                 // full and returned, and null is returned if none matches.
                 if (string.Compare(resourceName, resources[i], StringComparison.OrdinalIgnoreCase) == 0)
                 {
-                    using (var stream = new StreamReader(assembly.GetManifestResourceStream(resources[i])))
+                    using (var reader = new StreamReader(assembly.GetManifestResourceStream(resources[i])))
                     {
-                        if (stream != null)
+                        if (reader != null)
                         {
-                            return stream.ReadToEnd();
+                            return reader.ReadToEnd();
                         }
                     }
                 }
@@ -411,14 +411,14 @@ namespace Autodesk.Vault.Outlook.AddIn
         /// <returns></returns>
         public string GetCustomUI(string RibbonID)
         {
-            // A non-empty CustomeUI overrides the embedded ribbon markup.
-            if(string.IsNullOrEmpty(CustomeUI))
+            // A non-empty CustomUI overrides the embedded ribbon markup.
+            if(string.IsNullOrEmpty(CustomUI))
                 return GetRibbonResource(@"Autodesk.Vault.Outlook.AddIn.Resources.XML.Ribbon.xml");
             else
-                return CustomeUI;
+                return CustomUI;
         }
 
-        private string CustomeUI
+        private string CustomUI
         {
             get;
             set;
@@ -504,12 +504,12 @@ namespace Autodesk.Vault.Outlook.AddIn
         /// <summary>
         /// Open the login dialog
         /// </summary>
-        /// <param name="ckCmdID"></param>
-        private void OnSignIn(string ckCmdID)
+        /// <param name="commandId"></param>
+        private void OnSignIn(string commandId)
         {
             // The ribbon is refreshed and item events are registered again after the login
             // command, so both reflect the state the login leaves behind.
-            Application.VaultAppManager.Instance.Execute(false, ckCmdID);
+            Application.VaultAppManager.Instance.Execute(false, commandId);
             UpdateUIStatus();
             OutlookHelper.RegisterItemAddEvents(m_mapiNameSpace);
         }
@@ -517,8 +517,8 @@ namespace Autodesk.Vault.Outlook.AddIn
         /// <summary>
         /// Open the check in dialog
         /// </summary>
-        /// <param name="ckCmdID"></param>
-        void OnCheckIn(string ckCmdID)
+        /// <param name="commandId"></param>
+        void OnCheckIn(string commandId)
         {
             // Check-in needs an active window; without one it returns without showing a message.
             if (m_outlookApp.ActiveWindow() == null)
@@ -557,9 +557,9 @@ namespace Autodesk.Vault.Outlook.AddIn
                 vm.TargetLocationInVault = vm.GetPreferenceCheckInFolder();
                 // If the command cannot run, the user is warned that a check-in is already under
                 // way.
-                if (Application.VaultAppManager.Instance.CanExecute(vm, ckCmdID))
+                if (Application.VaultAppManager.Instance.CanExecute(vm, commandId))
                 {
-                    Application.VaultAppManager.Instance.Execute(vm, ckCmdID);
+                    Application.VaultAppManager.Instance.Execute(vm, commandId);
                     // The folder chosen in the dialog is stored as the next default, and only
                     // after the check-in command has run; with no folder chosen nothing is stored.
                     if (vm.TargetLocationInVault != null)
@@ -577,18 +577,18 @@ namespace Autodesk.Vault.Outlook.AddIn
         /// <summary>
         /// Open the folder mapping dialog
         /// </summary>
-        void OnMapping(string ckCmdID)
+        void OnMapping(string commandId)
         {
             Commands.FolderMappingCommandParameter vm = new Commands.FolderMappingCommandParameter(m_mapiNameSpace);
-            Application.VaultAppManager.Instance.Execute(vm, ckCmdID);
+            Application.VaultAppManager.Instance.Execute(vm, commandId);
         }
 
         /// <summary>
         /// Open the settings dialog
         /// </summary>
-        void OnSettings(string ckCmdID)
+        void OnSettings(string commandId)
         {
-            Application.VaultAppManager.Instance.Execute(null, ckCmdID);
+            Application.VaultAppManager.Instance.Execute(null, commandId);
         }
         #endregion
 
@@ -607,7 +607,7 @@ namespace Autodesk.Vault.Outlook.AddIn
             {
 
             }
-            public static stdole.IPictureDisp GettIPictureDispFromPicture(System.Drawing.Image image)
+            public static new stdole.IPictureDisp GetIPictureDispFromPicture(System.Drawing.Image image)
             {
                 // Converts a Windows Forms image into the OLE picture type that ribbon image
                 // callbacks return.

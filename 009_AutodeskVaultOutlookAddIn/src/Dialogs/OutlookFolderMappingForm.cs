@@ -63,7 +63,7 @@ namespace Autodesk.Vault.Outlook.AddIn.Dialogs
         {
             try
             {
-                this.m_removeButton.Enabled = this.m_mappingListView.SelectedItems.Count > 0 ? true : false;
+                this.m_removeButton.Enabled = this.m_mappingListView.SelectedItems.Count > 0;
             }
             catch
             {

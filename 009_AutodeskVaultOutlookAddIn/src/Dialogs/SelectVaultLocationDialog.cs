@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Autodesk.Vault.Outlook.AddIn.Utils;
 
 using Services = Connectivity.Services.Document;
-using ServicesVault = Connectivity.Services.Document;
 
 /// <summary>
 /// AddinDialog contains all the Dialog forms needed by the Office Add ins
@@ -191,7 +190,7 @@ namespace Autodesk.Vault.Outlook.AddIn.Dialogs
         /// <param name="folder"></param>
         /// <param name="parentNode"></param>
         /// <returns></returns>
-        private bool InvalidTreeNode(ServicesVault.Folder folder, TreeNode parentNode)
+        private bool InvalidTreeNode(Services.Folder folder, TreeNode parentNode)
         {
             if (folder == null || folder.Cloaked)
             {
@@ -230,7 +229,7 @@ namespace Autodesk.Vault.Outlook.AddIn.Dialogs
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     // Add the new folder
-                    ServicesVault.Folder newFolder = VaultServices.AddFolder(selectedFolder, dialog.FolderName, selectedFolder.IsLibrary);
+                    Services.Folder newFolder = VaultServices.AddFolder(selectedFolder, dialog.FolderName, selectedFolder.IsLibrary);
                     if (newFolder != null)
                     {
                         TreeNode newTreeNode = new TreeNode(newFolder.Name);

@@ -60,12 +60,12 @@ namespace Autodesk.Vault.Outlook.AddIn.Objects
             {
                 foreach (Microsoft.Office.Interop.Outlook.Attachment attachment in attachments)
                 {
-                    OutlookAttachment oatt = new OutlookAttachment(attachment);
+                    OutlookAttachment outlookAttachment = new OutlookAttachment(attachment);
                     // Embedded attachments are left out, so the list holds only standalone
                     // attachments for separate filing.
-                    if ((oatt != null) && (oatt.IsEmbedded == false))
+                    if ((outlookAttachment != null) && (outlookAttachment.IsEmbedded == false))
                     {
-                        Attachments.Add(oatt);
+                        Attachments.Add(outlookAttachment);
                     }
                 }
             }
@@ -231,10 +231,10 @@ namespace Autodesk.Vault.Outlook.AddIn.Objects
                     // empty.
                     foreach (Microsoft.Office.Interop.Outlook.Attachment attachment in (Microsoft.Office.Interop.Outlook.Attachments)propAttach)
                     {
-                        OutlookAttachment oatt = new OutlookAttachment(attachment);
-                        if ((oatt != null) && (oatt.IsEmbedded == false))
+                        OutlookAttachment outlookAttachment = new OutlookAttachment(attachment);
+                        if ((outlookAttachment != null) && (outlookAttachment.IsEmbedded == false))
                         {
-                            Attachments.Add(oatt);
+                            Attachments.Add(outlookAttachment);
                         }
                     }
                 }

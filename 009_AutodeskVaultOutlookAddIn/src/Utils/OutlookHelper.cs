@@ -69,14 +69,14 @@ namespace Autodesk.Vault.Outlook.AddIn.Utils
             {
                 // Processing is marked by disabling the timer, so no further ticks fire while a
                 // check-in runs.
-                setProcessing(true);
+                SetProcessing(true);
             }
 
             public void StopProcessing()
             {
-                setProcessing(false);
+                SetProcessing(false);
             }
-            private void setProcessing(bool val)
+            private void SetProcessing(bool val)
             {
                 // Inverted on purpose: the enabled flag means "idle", and IsProcessing reads it
                 // back negated.
@@ -99,7 +99,7 @@ namespace Autodesk.Vault.Outlook.AddIn.Utils
                 // previous 0 and waits. The tick at 7 s sees 2 again and processes.
                 if ((itemsTobeProcessed.Count > 0) && OutlookHelper.IsItemsToBeProcessedChanged())
                 {
-                    if (VaultAppManager.Instance.CanExecute(null, "OLVASSADDFILE"))
+                    if (VaultAppManager.Instance.CanExecute(null, Commands.CheckInCommand.ID))
                     {
                         // Invoke blocks this timer thread until the check-in returns.
                         // AddFilesToVault also rechecks IsProcessing, so an overlapping tick
@@ -190,7 +190,7 @@ namespace Autodesk.Vault.Outlook.AddIn.Utils
                 if (addFilesViewModel.Items.Count > 0)
                 {
                     // Skipped when no queued item matched the chosen folder.
-                    VaultAppManager.Instance.Execute(addFilesViewModel, "OLVASSADDFILE");
+                    VaultAppManager.Instance.Execute(addFilesViewModel, Commands.CheckInCommand.ID);
                 }
             }
             finally
@@ -303,7 +303,7 @@ namespace Autodesk.Vault.Outlook.AddIn.Utils
 
         #region Event operations: add/remove
 
-        // unique event handler for addding Attachment to Vault.
+        // unique event handler for adding Attachment to Vault.
         private static ItemsEvents_ItemAddEventHandler ItemAddEventHandler;
 
         /// <summary>
@@ -655,27 +655,27 @@ namespace Autodesk.Vault.Outlook.AddIn.Utils
             {
                 string cid = GetVaultOption(CONVERSATIONID_OPTION_NAME);
                 string sid = GetVaultOption(SENTON_OPTION_NAME);
-                long cidFileId = 0;
-                long sidFileId = 0;
+                long conversationIdPropDefId = 0;
+                long sentOnPropDefId = 0;
                 var list = new List<PropDef>();
-                PropDef cFileIdPropDef = null;
-                PropDef sFileIdPropDef = null;
-                if (long.TryParse(cid, out cidFileId) && long.TryParse(sid, out sidFileId))
+                PropDef conversationIdPropDef = null;
+                PropDef sentOnPropDef = null;
+                if (long.TryParse(cid, out conversationIdPropDefId) && long.TryParse(sid, out sentOnPropDefId))
                 {
                     var defs = GetAllPropertyDefinitions();
                     foreach(PropDef p in defs)
                     {
-                        if (p.Id == cidFileId)
-                            cFileIdPropDef = p;
-                        if(p.Id == sidFileId)
-                            sFileIdPropDef = p;
+                        if (p.Id == conversationIdPropDefId)
+                            conversationIdPropDef = p;
+                        if(p.Id == sentOnPropDefId)
+                            sentOnPropDef = p;
                     }
-                    if(cFileIdPropDef == null || sFileIdPropDef == null)
+                    if(conversationIdPropDef == null || sentOnPropDef == null)
                     {
                         return null;
                     }
-                    list.Add(cFileIdPropDef);
-                    list.Add(sFileIdPropDef);
+                    list.Add(conversationIdPropDef);
+                    list.Add(sentOnPropDef);
                     return list.ToArray();
                 }
             }
@@ -697,14 +697,14 @@ namespace Autodesk.Vault.Outlook.AddIn.Utils
                 srchCond.SrchTxt = propertyValue;
                 srchCond.PropTyp = Autodesk.Connectivity.WebServices.PropertySearchType.SingleProperty;
                 srchCond.SrchRule = Autodesk.Connectivity.WebServices.SearchRuleType.Must;
-                string ByteArrayToString = string.Empty;
+                string bookmark = string.Empty;
                 SrchStatus status = null;
                 List<Autodesk.Connectivity.WebServices.File> results = new List<Autodesk.Connectivity.WebServices.File>();
                 // Loops while the collected count is below the reported total hits, each batch
                 // following the bookmark; an empty batch ends the search.
                 while (status == null || results.Count < status.TotalHits)
                 {
-                    Autodesk.Connectivity.WebServices.File[] searchresults = global::Connectivity.Proxies.Document.DocumentServiceMethods.Instance.FindFilesBySearchConditions(global::Connectivity.Application.VaultBase.ConnectionManager.Instance.Connection, null, true, new SrchCond[] { srchCond }, null, true, ref ByteArrayToString, out status);
+                    Autodesk.Connectivity.WebServices.File[] searchresults = global::Connectivity.Proxies.Document.DocumentServiceMethods.Instance.FindFilesBySearchConditions(global::Connectivity.Application.VaultBase.ConnectionManager.Instance.Connection, null, true, new SrchCond[] { srchCond }, null, true, ref bookmark, out status);
                     if (searchresults == null || searchresults.Length == 0)
                         break;
                     foreach (Autodesk.Connectivity.WebServices.File fileResult in searchresults)
