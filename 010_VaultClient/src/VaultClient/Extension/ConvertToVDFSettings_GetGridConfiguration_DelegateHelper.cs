@@ -1,10 +1,3 @@
-using System.Windows.Forms;
-
-using VDF = Autodesk.DataManagement.Client.Framework;
-using Autodesk.Connectivity.WebServices;
-using System.Linq.Expressions;
-using Microsoft.Win32;
-
 namespace VaultClient.Extension
 {
     /// <summary>

@@ -36,6 +36,6 @@ namespace VaultClient.Preferences
         }
 
         private static Dictionary<string, VDF.Forms.Currency.PromptDefinition> m_promptIdToPromptDefMap = new Dictionary<string, VDF.Forms.Currency.PromptDefinition>();
-        private static bool m_bAlreadyRegisted = false;
+        private static bool m_bAlreadyRegistered = false;
     }
 }

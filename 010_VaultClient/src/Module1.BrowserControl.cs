@@ -7,7 +7,7 @@ internal static partial class Module1
     /// Finds the first ch in a null-terminated string, stepping with CharNextW; it returns null
     /// when ch is absent or the input is null, and never matches the terminator.
     /// </summary>
-    internal static unsafe char* bnk(char* lpsz, [MarshalAs(UnmanagedType.U2)] char ch)
+    internal static unsafe char* FindChar(char* lpsz, [MarshalAs(UnmanagedType.U2)] char ch)
     {
         ushort* ptr = (ushort*)lpsz;
         if (ptr == null)
@@ -25,7 +25,7 @@ internal static partial class Module1
     /// <summary>
     /// Whitespace for the registry script parser is exactly space, LF, tab and CR.
     /// </summary>
-    internal static unsafe int bnl(ATL.CRegParser* regParser, [MarshalAs(UnmanagedType.U2)] char ch)
+    internal static unsafe int IsSpace(ATL.CRegParser* regParser, [MarshalAs(UnmanagedType.U2)] char ch)
     {
         switch (ch)
         {
@@ -40,7 +40,7 @@ internal static partial class Module1
         }
     }
 
-    internal static unsafe ATL.CExpansionVector* bnv(ATL.CExpansionVector* this_ptr)
+    internal static unsafe ATL.CExpansionVector* ConstructExpansionVector(ATL.CExpansionVector* this_ptr)
     {
         *(int*)this_ptr = 0;
         *(int*)((byte*)this_ptr + 4) = 0;
@@ -52,7 +52,7 @@ internal static partial class Module1
     /// Returns the last '.' in the final path component, or the terminator when there is none; a
     /// '\\' after a dot discards that dot, so "a.b\\c" yields the end of the string.
     /// </summary>
-    internal static unsafe char* bnx(char* psz)
+    internal static unsafe char* FindExtension(char* psz)
     {
         if (psz == null)
             return null;
@@ -77,7 +77,7 @@ internal static partial class Module1
     /// Returns the character index where the last path component starts, just after the last '\\',
     /// '/' or ':'. For example, "C:\\a\\b.txt" gives 5, and a null path gives 0.
     /// </summary>
-    internal static unsafe uint bob(char* lpszPathName)
+    internal static unsafe uint GetFileNameIndex(char* lpszPathName)
     {
         if (lpszPathName == null)
             return 0U;
@@ -138,7 +138,7 @@ internal static partial class Module1
 
     internal static unsafe uint bpc(CWinApp* this_ptr) => 5000;
 
-    internal static unsafe int bpd(ATL.CDynamicStdCallThunk* this_ptr, uint proc, void* pThis)
+    internal static unsafe int InitThunk(ATL.CDynamicStdCallThunk* this_ptr, uint proc, void* pThis)
     {
         // The thunk memory is allocated once and reused, so later calls only repatch pThis and the
         // jump target; 0 is returned only when that first allocation fails.
@@ -167,7 +167,7 @@ internal static partial class Module1
 
     internal static unsafe void bpf(ATL.CComObjectRootBase* this_ptr) {}
 
-    internal static unsafe ATL._ATL_CATMAP_ENTRY* bpg() => null;
+    internal static unsafe ATL._ATL_CATMAP_ENTRY* GetCategoryMap() => null;
 
     internal static unsafe void bph(ATL.bg* this_ptr) {}
 
@@ -175,14 +175,14 @@ internal static partial class Module1
     /// Converts HIMETRIC (hundredths of a millimetre) to pixels with the screen DPI; 2540 is the
     /// HIMETRIC count per inch. For example, 2540 at 96 DPI gives 96 pixels, and 1000 gives 38.
     /// </summary>
-    internal static unsafe void bqg(tagSIZE* lpSizeInHiMetric, tagSIZE* lpSizeInPix)
+    internal static unsafe void HiMetricToPixel(tagSIZE* lpSizeInHiMetric, tagSIZE* lpSizeInPix)
     {
-        // A null argument raises E_POINTER through bdv rather than returning it.
+        // A null argument raises E_POINTER through ThrowHResult rather than returning it.
         if (lpSizeInHiMetric == null)
-            bdv(-2147467261);
+            ThrowHResult(-2147467261);
 
         if (lpSizeInPix == null)
-            bdv(-2147467261);
+            ThrowHResult(-2147467261);
 
         HDC__* hdc = GetDC(null);
         // 88 and 90 are the LOGPIXELSX and LOGPIXELSY indices of GetDeviceCaps.
@@ -201,13 +201,13 @@ internal static partial class Module1
         _controlfp(0x0008001Fu, 0x00000010u);
     }
 
-    internal static unsafe void bsx(ATL.ck* this_ptr) => bsz(this_ptr);
+    internal static unsafe void DestroyKeyValueMap(ATL.ck* this_ptr) => RemoveAllKeyValues(this_ptr);
 
     /// <summary>
     /// Grows the parallel key and value arrays by one slot each; the count is raised only after
     /// both slots are written, and 0 is returned on allocation failure.
     /// </summary>
-    internal static unsafe int bsy(ATL.ck* this_ptr, char** key, char** val)
+    internal static unsafe int AddKeyValue(ATL.ck* this_ptr, char** key, char** val)
     {
         int* count = (int*)((byte*)this_ptr + 8);
         char*** strings = (char***)this_ptr;
@@ -238,7 +238,7 @@ internal static partial class Module1
         finally
         {
             if (!exceptionSafe)
-                byw(ptr, *strings + index);
+                PlacementDelete(ptr, *strings + index);
         }
 
         char** ptr2 = *values + index;
@@ -253,7 +253,7 @@ internal static partial class Module1
         finally
         {
             if (!exceptionSafe)
-                byw(ptr2, *values + index);
+                PlacementDelete(ptr2, *values + index);
         }
 
         *count += 1;
@@ -263,7 +263,7 @@ internal static partial class Module1
     /// <summary>
     /// Frees both arrays and resets the count, leaving the object reusable and safe to clear twice.
     /// </summary>
-    internal static unsafe void bsz(ATL.ck* this_ptr)
+    internal static unsafe void RemoveAllKeyValues(ATL.ck* this_ptr)
     {
         void** strings = (void**)this_ptr;
         if (*strings != null)
@@ -282,42 +282,42 @@ internal static partial class Module1
         *(int*)((byte*)this_ptr + 8) = 0;
     }
 
-    internal static unsafe void btb(ATL.cm* this_ptr)
+    internal static unsafe void FreeHeldString(ATL.cm* this_ptr)
     {
         cqm(*(char**)this_ptr);
         *(int*)this_ptr = 0;
     }
 
-    internal static unsafe void btc(ATL.cn* this_ptr)
+    internal static unsafe void FreeWideBuffer(ATL.cn* this_ptr)
     {
         // The heap block is freed only when the pointer no longer refers to the inline buffer at
         // offset 4; the same rule applies to the two other buffer kinds below.
         if (*(void**)this_ptr != (void*)((byte*)this_ptr + 4))
-            bww(this_ptr);
+            FreeWideBufferHeap(this_ptr);
     }
 
-    internal static unsafe char* btd(ATL.cn* this_ptr, uint nElements)
+    internal static unsafe char* AllocateWideBuffer(ATL.cn* this_ptr, uint nElements)
     {
         // The byte size is element count times 2 (UTF-16), checked for overflow; up to 1024 bytes
         // use the inline buffer at offset 4 and anything larger goes to the heap.
-        uint allocSize = byv(nElements, 2u);
+        uint allocSize = MultiplyChecked(nElements, 2u);
         if (allocSize > 1024U)
-            bxv(this_ptr, allocSize);
+            AllocateWideBufferHeap(this_ptr, allocSize);
         else
             *(char**)this_ptr = (char*)((byte*)this_ptr + 4);
         return *(char**)this_ptr;
     }
 
-    internal static unsafe void bte(ATL.co* this_ptr)
+    internal static unsafe void FreeCharBuffer(ATL.co* this_ptr)
     {
         if (*(void**)this_ptr != (void*)((byte*)this_ptr + 4))
-            bwy(this_ptr);
+            FreeCharBufferHeap(this_ptr);
     }
 
-    internal static unsafe void btf(ATL.cp* this_ptr)
+    internal static unsafe void FreeByteBuffer(ATL.cp* this_ptr)
     {
         if (*(void**)this_ptr != (void*)((byte*)this_ptr + 4))
-            bxa(this_ptr);
+            FreeByteBufferHeap(this_ptr);
     }
 
     internal static unsafe void bti(ATL.cr* this_ptr, HWND__* hWnd) {}
@@ -328,7 +328,7 @@ internal static partial class Module1
         return this_ptr;
     }
 
-    internal static unsafe int btl(ATL.hp* this_ptr, uint* pctinfo)
+    internal static unsafe int GetTypeInfoCount(ATL.hp* this_ptr, uint* pctinfo)
     {
         if (pctinfo == null)
             return -2147467261;
@@ -337,7 +337,7 @@ internal static partial class Module1
         return 0;
     }
 
-    internal static unsafe HWND__* btq(hq* this_ptr, HWND__* hWndParent, tagRECT* rcPos)
+    internal static unsafe HWND__* CreateControlWindow(hq* this_ptr, HWND__* hWndParent, tagRECT* rcPos)
     {
         // Each interface pointer sits at a fixed offset inside the owning object, so the owner is
         // recovered by subtracting that offset; a null interface maps to a null owner.
@@ -346,36 +346,36 @@ internal static partial class Module1
         return bxf(control, hWndParent, null);
     }
 
-    internal static unsafe int bts(ATL.hs* this_ptr)
+    internal static unsafe int IsDirty(ATL.hs* this_ptr)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 108) : null;
         // Returns 1 (S_FALSE) when dirty bit 128 is clear and 0 (S_OK) when it is set.
         return ~(*(int*)((byte*)thisPtr + 72) >> 7) & 1;
     }
 
-    internal static unsafe int btw(ATL.hs* this_ptr)
+    internal static unsafe int MarkDirty(ATL.hs* this_ptr)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 108) : null;
         *(int*)((byte*)thisPtr + 72) |= 128;
         return 0;
     }
 
-    internal static unsafe int btx(ATL.ht* this_ptr, tagCONTROLINFO* pControlInfo)
+    internal static unsafe int GetControlInfo(ATL.ht* this_ptr, tagCONTROLINFO* pControlInfo)
     {
         return -2147467263;
     }
 
-    internal static unsafe int bty(ATL.ht* this_ptr, tagMSG* pMsg)
+    internal static unsafe int OnMnemonic(ATL.ht* this_ptr, tagMSG* pMsg)
     {
         return -2147467263;
     }
 
-    internal static unsafe int btz(ATL.ht* this_ptr, int dispid)
+    internal static unsafe int OnAmbientPropertyChange(ATL.ht* this_ptr, int dispid)
     {
         return 0;
     }
 
-    internal static unsafe int bua(ATL.ht* this_ptr, int bFreeze)
+    internal static unsafe int FreezeEvents(ATL.ht* this_ptr, int bFreeze)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 112) : null;
 
@@ -389,47 +389,47 @@ internal static partial class Module1
         return 0;
     }
 
-    internal static unsafe int bub(ATL.hu* this_ptr, IOleClientSite* pClientSite)
+    internal static unsafe int SetClientSite(ATL.hu* this_ptr, IOleClientSite* pClientSite)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 116) : null;
         return bqz((ATL.CComControlBase*)((byte*)thisPtr + 4), pClientSite);
     }
 
-    internal static unsafe int buc(ATL.hu* this_ptr, IOleClientSite** ppClientSite)
+    internal static unsafe int GetClientSite(ATL.hu* this_ptr, IOleClientSite** ppClientSite)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 116) : null;
         return bra((ATL.CComControlBase*)((byte*)thisPtr + 4), ppClientSite);
     }
 
-    internal static unsafe int bud(ATL.hu* this_ptr, char* szContainerApp, char* szContainerObj) => 0;
+    internal static unsafe int SetHostNames(ATL.hu* this_ptr, char* szContainerApp, char* szContainerObj) => 0;
 
-    internal static unsafe int bue(ATL.hu* this_ptr, uint dwSaveOption)
+    internal static unsafe int Close(ATL.hu* this_ptr, uint dwSaveOption)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 116) : null;
         return brc((ATL.CComControlBase*)((byte*)thisPtr + 4), dwSaveOption);
     }
 
-    internal static unsafe int buf(ATL.hu* this_ptr, uint dwWhichMoniker, IMoniker* pmk)
+    internal static unsafe int SetMoniker(ATL.hu* this_ptr, uint dwWhichMoniker, IMoniker* pmk)
     {
         return -2147467263;
     }
 
-    internal static unsafe int bug(ATL.hu* this_ptr, uint dwAssign, uint dwWhichMoniker, IMoniker** ppmk)
+    internal static unsafe int GetMoniker(ATL.hu* this_ptr, uint dwAssign, uint dwWhichMoniker, IMoniker** ppmk)
     {
         return -2147467263;
     }
 
-    internal static unsafe int buh(ATL.hu* this_ptr, IDataObject* pDataObject, int fCreation, uint dwReserved)
+    internal static unsafe int InitFromData(ATL.hu* this_ptr, IDataObject* pDataObject, int fCreation, uint dwReserved)
     {
         return -2147467263;
     }
 
-    internal static unsafe int bui(ATL.hu* this_ptr, uint dwReserved, IDataObject** ppDataObject)
+    internal static unsafe int GetClipboardData(ATL.hu* this_ptr, uint dwReserved, IDataObject** ppDataObject)
     {
         return -2147467263;
     }
 
-    internal static unsafe int buj(ATL.hu* this_ptr, int iVerb, tagMSG* lpmsg, IOleClientSite* pActiveSite, int lindex, HWND__* hwndParent, tagRECT* lprcPosRect)
+    internal static unsafe int DoVerb(ATL.hu* this_ptr, int iVerb, tagMSG* lpmsg, IOleClientSite* pActiveSite, int lindex, HWND__* hwndParent, tagRECT* lprcPosRect)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 116) : null;
 
@@ -474,15 +474,15 @@ internal static partial class Module1
                 break;
 
             case -4:
-                result = bxk((ATL.hu*)((byte*)thisPtr + 116), lprcPosRect, hwndParent);
+                result = DoVerbUIActivate((ATL.hu*)((byte*)thisPtr + 116), lprcPosRect, hwndParent);
                 break;
 
             case -5:
-                result = bxj((ATL.hu*)((byte*)thisPtr + 116), lprcPosRect, hwndParent);
+                result = DoVerbInPlaceActivate((ATL.hu*)((byte*)thisPtr + 116), lprcPosRect, hwndParent);
                 break;
 
             case -6:
-                result = bxm((ATL.hu*)((byte*)thisPtr + 116), lprcPosRect, hwndParent);
+                result = DoVerbDiscardUndoState((ATL.hu*)((byte*)thisPtr + 116), lprcPosRect, hwndParent);
                 break;
 
             case -7:
@@ -498,24 +498,24 @@ internal static partial class Module1
 
     internal static unsafe int bum(ATL.hu* this_ptr) => 0;
 
-    internal static unsafe int bup(ATL.hu* this_ptr, uint dwDrawAspect, tagSIZE* psizel)
+    internal static unsafe int GetExtent(ATL.hu* this_ptr, uint dwDrawAspect, tagSIZE* psizel)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 116) : null;
         return brg((ATL.CComControlBase*)((byte*)thisPtr + 4), dwDrawAspect, psizel);
     }
 
-    internal static unsafe int bur(ATL.hu* this_ptr, IAdviseSink* pAdvSink, uint* pdwConnection)
+    internal static unsafe int Advise(ATL.hu* this_ptr, IAdviseSink* pAdvSink, uint* pdwConnection)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 116) : null;
         return brb((ATL.CComControlBase*)((byte*)thisPtr + 4), pAdvSink, pdwConnection);
     }
 
-    internal static unsafe int buv(ATL.hu* this_ptr, tagLOGPALETTE* pLogPal)
+    internal static unsafe int SetColorScheme(ATL.hu* this_ptr, tagLOGPALETTE* pLogPal)
     {
         return -2147467263;
     }
 
-    internal static unsafe int buw(ATL.hv* this_ptr, HWND__** phwnd)
+    internal static unsafe int GetWindow(ATL.hv* this_ptr, HWND__** phwnd)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 120) : null;
 
@@ -536,14 +536,14 @@ internal static partial class Module1
         return result;
     }
 
-    internal static unsafe int bux(ATL.hv* this_ptr, int fEnterMode)
+    internal static unsafe int ContextSensitiveHelp(ATL.hv* this_ptr, int fEnterMode)
     {
         return -2147467263;
     }
 
-    internal static unsafe int buy(ATL.hv* this_ptr, int fActivate) => 0;
+    internal static unsafe int OnFrameWindowActivate(ATL.hv* this_ptr, int fActivate) => 0;
 
-    internal static unsafe int buz(ATL.hv* this_ptr, int fActivate)
+    internal static unsafe int OnDocWindowActivate(ATL.hv* this_ptr, int fActivate)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 120) : null;
 
@@ -553,38 +553,38 @@ internal static partial class Module1
         return 0;
     }
 
-    internal static unsafe int bva(ATL.hv* this_ptr, tagRECT* prcBorder, IOleInPlaceUIWindow* pUIWindow, int fFrameWindow) => 0;
+    internal static unsafe int ResizeBorder(ATL.hv* this_ptr, tagRECT* prcBorder, IOleInPlaceUIWindow* pUIWindow, int fFrameWindow) => 0;
 
-    internal static unsafe int bvb(ATL.hv* this_ptr, int fEnable) => 0;
+    internal static unsafe int EnableModeless(ATL.hv* this_ptr, int fEnable) => 0;
 
-    internal static unsafe int bvd(ATL.hw* this_ptr, uint dwDrawAspect, int lindex, void* pvAspect, tagDVTARGETDEVICE* ptd, HDC__* hicTargetDev, tagLOGPALETTE** ppColorSet)
+    internal static unsafe int GetColorSet(ATL.hw* this_ptr, uint dwDrawAspect, int lindex, void* pvAspect, tagDVTARGETDEVICE* ptd, HDC__* hicTargetDev, tagLOGPALETTE** ppColorSet)
     {
         return -2147467263;
     }
 
-    internal static unsafe int bve(ATL.hw* this_ptr, uint dwDrawAspect, int lindex, void* pvAspect, uint* pdwFreeze)
+    internal static unsafe int Freeze(ATL.hw* this_ptr, uint dwDrawAspect, int lindex, void* pvAspect, uint* pdwFreeze)
     {
         return -2147467263;
     }
 
-    internal static unsafe int bvf(ATL.hw* this_ptr, uint dwFreeze)
+    internal static unsafe int Unfreeze(ATL.hw* this_ptr, uint dwFreeze)
     {
         return -2147467263;
     }
 
-    internal static unsafe int bvg(ATL.hw* this_ptr, uint aspects, uint advf, IAdviseSink* pAdvSink)
+    internal static unsafe int SetAdvise(ATL.hw* this_ptr, uint aspects, uint advf, IAdviseSink* pAdvSink)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 124) : null;
         bxc((ATL.bs*)((byte*)thisPtr + 24), pAdvSink);
         return 0;
     }
 
-    internal static unsafe int bvj(ATL.hw* this_ptr, uint dwAspect, _RECTL* pRect)
+    internal static unsafe int GetRect(ATL.hw* this_ptr, uint dwAspect, _RECTL* pRect)
     {
         return -2147467263;
     }
 
-    internal static unsafe int bvk(ATL.hw* this_ptr, uint* pdwStatus)
+    internal static unsafe int GetViewStatus(ATL.hw* this_ptr, uint* pdwStatus)
     {
         if (pdwStatus == null)
             return -2147467261;
@@ -593,7 +593,7 @@ internal static partial class Module1
         return 0;
     }
 
-    internal static unsafe int bvl(ATL.hw* this_ptr, uint dwAspect, tagRECT* pRectBounds, tagPOINT ptlLoc, int lCloseHint, uint* pHitResult)
+    internal static unsafe int QueryHitPoint(ATL.hw* this_ptr, uint dwAspect, tagRECT* pRectBounds, tagPOINT ptlLoc, int lCloseHint, uint* pHitResult)
     {
         if (pHitResult == null)
             return -2147467261;
@@ -612,7 +612,7 @@ internal static partial class Module1
         return 0;
     }
 
-    internal static unsafe int bvo(ATL.hx* this_ptr, HWND__** phwnd)
+    internal static unsafe int GetWindow(ATL.hx* this_ptr, HWND__** phwnd)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 128) : null;
 
@@ -631,35 +631,35 @@ internal static partial class Module1
         return result;
     }
 
-    internal static unsafe int bvp(ATL.hx* this_ptr, int fEnterMode)
+    internal static unsafe int ContextSensitiveHelp(ATL.hx* this_ptr, int fEnterMode)
     {
         return -2147467263;
     }
 
-    internal static unsafe int bvq(ATL.hx* this_ptr)
+    internal static unsafe int InPlaceDeactivate(ATL.hx* this_ptr)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 128) : null;
         return brd((ATL.CComControlBase*)((byte*)thisPtr + 4));
     }
 
-    internal static unsafe int bvr(ATL.hx* this_ptr)
+    internal static unsafe int UIDeactivate(ATL.hx* this_ptr)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 128) : null;
         return bre((ATL.CComControlBase*)((byte*)thisPtr + 4));
     }
 
-    internal static unsafe int bvs(ATL.hx* this_ptr, tagRECT* prcPos, tagRECT* prcClip)
+    internal static unsafe int SetObjectRects(ATL.hx* this_ptr, tagRECT* prcPos, tagRECT* prcClip)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 128) : null;
         return brf((ATL.CComControlBase*)((byte*)thisPtr + 4), prcPos, prcClip);
     }
 
-    internal static unsafe int bvt(ATL.hx* this_ptr)
+    internal static unsafe int ReactivateAndUndo(ATL.hx* this_ptr)
     {
         return -2147467263;
     }
 
-    internal static unsafe int bvv(ATL.hx* this_ptr, IDropTarget** ppDropTarget)
+    internal static unsafe int GetDropTarget(ATL.hx* this_ptr, IDropTarget** ppDropTarget)
     {
         return -2147467263;
     }
@@ -671,45 +671,45 @@ internal static partial class Module1
 
     internal static unsafe int bwc(ATL.hy* this_ptr) => 0;
 
-    internal static unsafe int bwe(ATL.ia* this_ptr, tagQACONTAINER* pQACont, tagQACONTROL* pQACtrl)
+    internal static unsafe int QuickActivate(ATL.ia* this_ptr, tagQACONTAINER* pQACont, tagQACONTROL* pQACtrl)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 140) : null;
         return bqp((ATL.CComControlBase*)((byte*)thisPtr + 4), pQACont, pQACtrl);
     }
 
-    internal static unsafe int bwf(ATL.ia* this_ptr, tagSIZE* pSize)
+    internal static unsafe int GetContentExtent(ATL.ia* this_ptr, tagSIZE* pSize)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 140) : null;
         return brg((ATL.CComControlBase*)((byte*)thisPtr + 4), 1u, pSize);
     }
 
-    internal static unsafe int bwh(ATL.ib* this_ptr, tagFORMATETC* pformatetcIn, tagSTGMEDIUM* pmedium)
+    internal static unsafe int GetData(ATL.ib* this_ptr, tagFORMATETC* pformatetcIn, tagSTGMEDIUM* pmedium)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 144) : null;
         return bri((ATL.CComControlBase*)((byte*)thisPtr + 4), pformatetcIn, pmedium);
     }
 
-    internal static unsafe int bwi(ATL.ib* this_ptr, tagFORMATETC* pformatetc, tagSTGMEDIUM* pmedium)
+    internal static unsafe int GetDataHere(ATL.ib* this_ptr, tagFORMATETC* pformatetc, tagSTGMEDIUM* pmedium)
     {
         return -2147467263;
     }
 
-    internal static unsafe int bwj(ATL.ib* this_ptr, tagFORMATETC* pformatetc)
+    internal static unsafe int QueryGetData(ATL.ib* this_ptr, tagFORMATETC* pformatetc)
     {
         return -2147467263;
     }
 
-    internal static unsafe int bwk(ATL.ib* this_ptr, tagFORMATETC* pformatetcIn, tagFORMATETC* pformatetcOut)
+    internal static unsafe int GetCanonicalFormatEtc(ATL.ib* this_ptr, tagFORMATETC* pformatetcIn, tagFORMATETC* pformatetcOut)
     {
         return -2147467263;
     }
 
-    internal static unsafe int bwl(ATL.ib* this_ptr, tagFORMATETC* pformatetc, tagSTGMEDIUM* pmedium, int fRelease)
+    internal static unsafe int SetData(ATL.ib* this_ptr, tagFORMATETC* pformatetc, tagSTGMEDIUM* pmedium, int fRelease)
     {
         return -2147467263;
     }
 
-    internal static unsafe int bwm(ATL.ib* this_ptr, uint dwDirection, IEnumFORMATETC** ppenumFormatEtc)
+    internal static unsafe int EnumFormatEtc(ATL.ib* this_ptr, uint dwDirection, IEnumFORMATETC** ppenumFormatEtc)
     {
         return -2147467263;
     }
@@ -727,36 +727,36 @@ internal static partial class Module1
             return bxt(pv, riid, ppv);
     }
 
-    internal static unsafe void bww(ATL.cn* this_ptr)
+    internal static unsafe void FreeWideBufferHeap(ATL.cn* this_ptr)
     {
         free(*(void**)this_ptr);
     }
 
-    internal static unsafe char* bwx(ATL.co* this_ptr, uint nBytes)
+    internal static unsafe char* AllocateCharBuffer(ATL.co* this_ptr, uint nBytes)
     {
         // Up to 256 bytes fit in the inline buffer; larger requests are heap-allocated.
         if (nBytes > 256U)
-            bxw(this_ptr, nBytes);
+            AllocateCharBufferHeap(this_ptr, nBytes);
         else
             *(char**)this_ptr = (char*)((byte*)this_ptr + 4);
         return *(char**)this_ptr;
     }
 
-    internal static unsafe void bwy(ATL.co* this_ptr)
+    internal static unsafe void FreeCharBufferHeap(ATL.co* this_ptr)
     {
         free(*(void**)this_ptr);
     }
 
-    internal static unsafe byte* bwz(ATL.cp* this_ptr, uint nBytes)
+    internal static unsafe byte* AllocateByteBuffer(ATL.cp* this_ptr, uint nBytes)
     {
         if (nBytes > 256U)
-            bxx(this_ptr, nBytes);
+            AllocateByteBufferHeap(this_ptr, nBytes);
         else
             *(byte**)this_ptr = (byte*)this_ptr + 4;
         return *(byte**)this_ptr;
     }
 
-    internal static unsafe void bxa(ATL.cp* this_ptr)
+    internal static unsafe void FreeByteBufferHeap(ATL.cp* this_ptr)
     {
         free(*(void**)this_ptr);
     }
@@ -773,7 +773,7 @@ internal static partial class Module1
         return this_ptr;
     }
 
-    internal static unsafe int bxg(ATL.hs* this_ptr, IStream* pStm, ATL.ATL_PROPMAP_ENTRY* pMap)
+    internal static unsafe int LoadFromStream(ATL.hs* this_ptr, IStream* pStm, ATL.ATL_PROPMAP_ENTRY* pMap)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 108) : null;
         int result = bps(pStm, pMap, thisPtr, (IUnknown*)thisPtr);
@@ -785,7 +785,7 @@ internal static partial class Module1
         return result;
     }
 
-    internal static unsafe int bxh(ATL.hs* this_ptr, IStream* pStm, int fClearDirty, ATL.ATL_PROPMAP_ENTRY* pMap)
+    internal static unsafe int SaveToStream(ATL.hs* this_ptr, IStream* pStm, int fClearDirty, ATL.ATL_PROPMAP_ENTRY* pMap)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 108) : null;
         int result = bpt(pStm, fClearDirty, pMap, thisPtr, (IUnknown*)thisPtr);
@@ -797,7 +797,7 @@ internal static partial class Module1
         return result;
     }
 
-    internal static unsafe int bxj(ATL.hu* this_ptr, tagRECT* prcPosRect, HWND__* hWndParent)
+    internal static unsafe int DoVerbInPlaceActivate(ATL.hu* this_ptr, tagRECT* prcPosRect, HWND__* hWndParent)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 116) : null;
         ATL.CComControlBase* ctrl = (ATL.CComControlBase*)((byte*)thisPtr + 4);
@@ -814,7 +814,7 @@ internal static partial class Module1
         return result;
     }
 
-    internal static unsafe int bxk(ATL.hu* this_ptr, tagRECT* prcPosRect, HWND__* hWndParent)
+    internal static unsafe int DoVerbUIActivate(ATL.hu* this_ptr, tagRECT* prcPosRect, HWND__* hWndParent)
     {
         CBrowser* thisPtr = this_ptr != null ? (CBrowser*)((byte*)this_ptr - 116) : null;
         int result = 0;
@@ -831,43 +831,43 @@ internal static partial class Module1
         return result;
     }
 
-    internal static unsafe int bxm(ATL.hu* this_ptr, tagRECT* prcPosRect, HWND__* hWndParent) => 0;
+    internal static unsafe int DoVerbDiscardUndoState(ATL.hu* this_ptr, tagRECT* prcPosRect, HWND__* hWndParent) => 0;
 
-    internal static unsafe void bxv(ATL.cn* this_ptr, uint nBytes)
+    internal static unsafe void AllocateWideBufferHeap(ATL.cn* this_ptr, uint nBytes)
     {
         // An allocation failure raises E_OUTOFMEMORY rather than storing a null pointer.
         char* ptr = (char*)malloc(nBytes);
         if (ptr == null)
-            bdv(-2147024882);
+            ThrowHResult(-2147024882);
         *(char**)this_ptr = ptr;
     }
 
-    internal static unsafe void bxw(ATL.co* this_ptr, uint nBytes)
+    internal static unsafe void AllocateCharBufferHeap(ATL.co* this_ptr, uint nBytes)
     {
         char* ptr = (char*)malloc(nBytes);
         if (ptr == null)
-            bdv(-2147024882);
+            ThrowHResult(-2147024882);
         *(char**)this_ptr = ptr;
     }
 
-    internal static unsafe void bxx(ATL.cp* this_ptr, uint nBytes)
+    internal static unsafe void AllocateByteBufferHeap(ATL.cp* this_ptr, uint nBytes)
     {
         byte* ptr = (byte*)malloc(nBytes);
         if (ptr == null)
-            bdv(-2147024882);
+            ThrowHResult(-2147024882);
         *(byte**)this_ptr = ptr;
     }
 
     /// <summary>
     /// The new reference count is returned after the increment.
     /// </summary>
-    internal static unsafe uint bya(ATL.ih* this_ptr)
+    internal static unsafe uint AddRef(ATL.ih* this_ptr)
     {
         *(int*)((byte*)this_ptr + 152) += 1;
         return (uint)(*(int*)((byte*)this_ptr + 152));
     }
 
-    internal static unsafe uint bye(ATL.ii* this_ptr)
+    internal static unsafe uint AddRef(ATL.ii* this_ptr)
     {
         *(int*)((byte*)this_ptr + 4) += 1;
         return (uint)(*(int*)((byte*)this_ptr + 4));
@@ -876,10 +876,10 @@ internal static partial class Module1
     internal static unsafe void bym(ATL.ij* this_ptr) => crb((CBrowser*)this_ptr);
 
     /// <summary>
-    /// The lock flag at offset 4 records whether this guard holds the section, so byq leaves it
+    /// The lock flag at offset 4 records whether this guard holds the section, so Unlock leaves it
     /// only once.
     /// </summary>
-    internal static unsafe ATL.dh* byp(ATL.dh* this_ptr, ATL.CComCriticalSection* cs, [MarshalAs(UnmanagedType.U1)] bool bInitialLock)
+    internal static unsafe ATL.dh* ConstructCriticalSectionLock(ATL.dh* this_ptr, ATL.CComCriticalSection* cs, [MarshalAs(UnmanagedType.U1)] bool bInitialLock)
     {
         *(ATL.CComCriticalSection**)this_ptr = cs;
         *((byte*)this_ptr + 4) = 0;
@@ -891,7 +891,7 @@ internal static partial class Module1
         return this_ptr;
     }
 
-    internal static unsafe void byq(ATL.dh* this_ptr)
+    internal static unsafe void Unlock(ATL.dh* this_ptr)
     {
         if (*((byte*)this_ptr + 4) != 0)
         {
@@ -902,10 +902,10 @@ internal static partial class Module1
 
     /// <summary>
     /// Multiplies two element counts in 64 bits so that overflow is detectable; for example,
-    /// 0x80000000 * 2 exceeds 0xFFFFFFFF and raises an arithmetic-overflow HRESULT through bdv
-    /// instead of wrapping to 0.
+    /// 0x80000000 * 2 exceeds 0xFFFFFFFF and raises an arithmetic-overflow HRESULT through
+    /// ThrowHResult instead of wrapping to 0.
     /// </summary>
-    internal static uint byv(uint tLeft, uint tRight)
+    internal static uint MultiplyChecked(uint tLeft, uint tRight)
     {
         ulong product = (ulong)tLeft * (ulong)tRight;
         uint casted = default;
@@ -915,19 +915,19 @@ internal static partial class Module1
         }
         else
         {
-            bdv(-2147024362);
+            ThrowHResult(-2147024362);
         }
         return casted;
     }
 
-    internal static unsafe void byw(void* pointer, char** place) {}
+    internal static unsafe void PlacementDelete(void* pointer, char** place) {}
 
     /// <summary>
     /// Moves one string object into another: a capacity below 8 means the characters sit inline, so
     /// length + 1 UTF-16 units (including the terminator) are copied; otherwise the heap pointer is
     /// taken over and cleared in the source.
     /// </summary>
-    internal static unsafe void ccp(std.cc* this_ptr, std.cc* _Right)
+    internal static unsafe void MoveWideString(std.cc* this_ptr, std.cc* _Right)
     {
         if (*(uint*)((byte*)_Right + 20) < 8U)
         {
@@ -966,7 +966,7 @@ internal static partial class Module1
     /// tm stores years since 1900 and zero-based months, hence the +1900 and +1. Out-of-range
     /// fields make the DateTime constructor throw.
     /// </summary>
-    internal static unsafe System.DateTime ccs(tm* unmangDateTime)
+    internal static unsafe System.DateTime ToDateTime(tm* unmangDateTime)
     {
         int year  = *(int*)((byte*)unmangDateTime + 20) + 1900;
         int month = *(int*)((byte*)unmangDateTime + 16) + 1;
@@ -980,7 +980,7 @@ internal static partial class Module1
         return result;
     }
 
-    internal static unsafe void cct(Connectivity.Web.Services.Unmanaged.Proxy.FileRevisionInfo* @unmanaged, Autodesk.Connectivity.WebServices.FileRev @managed)
+    internal static unsafe void ConvertFileRevision(Connectivity.Web.Services.Unmanaged.Proxy.FileRevisionInfo* @unmanaged, Autodesk.Connectivity.WebServices.FileRev @managed)
     {
         // Offsets follow the native record: the id at 0, the label string object at 8, then four
         // 64-bit ids at 32 to 56.
@@ -998,7 +998,7 @@ internal static partial class Module1
         @managed.MaxRevId = *(long*)((byte*)@unmanaged + 56);
     }
 
-    internal static unsafe void ccu(Connectivity.Web.Services.Unmanaged.Proxy.FileLifeCycleInfo* @unmanaged, Autodesk.Connectivity.WebServices.FileLfCyc @managed)
+    internal static unsafe void ConvertFileLifeCycle(Connectivity.Web.Services.Unmanaged.Proxy.FileLifeCycleInfo* @unmanaged, Autodesk.Connectivity.WebServices.FileLfCyc @managed)
     {
         @managed.LfCycStateId = *(long*)@unmanaged;
         @managed.LfCycDefId = *(long*)((byte*)@unmanaged + 8);
@@ -1011,7 +1011,7 @@ internal static partial class Module1
         @managed.Consume = *(byte*)((byte*)@unmanaged + 40) != 0;
     }
 
-    internal static unsafe void ccv(Connectivity.Web.Services.Unmanaged.Proxy.FileCategoryInfo* @unmanaged, Autodesk.Connectivity.WebServices.FileCat @managed)
+    internal static unsafe void ConvertFileCategory(Connectivity.Web.Services.Unmanaged.Proxy.FileCategoryInfo* @unmanaged, Autodesk.Connectivity.WebServices.FileCat @managed)
     {
         @managed.CatId = *(long*)@unmanaged;
 
@@ -1025,7 +1025,7 @@ internal static partial class Module1
     /// parameters are nulled first so a failure never leaves stale values.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ccw(string moniker, ref string propertySetId, ref string propertyId, ref string dataType)
+    internal static bool ParseMoniker(string moniker, ref string propertySetId, ref string propertyId, ref string dataType)
     {
         OleTripplet.OleTrippletData data = null;
         propertySetId = null;
@@ -1050,14 +1050,14 @@ internal static partial class Module1
         return true;
     }
 
-    internal static unsafe std.cc* ccx(std.cc* this_ptr, std.cc* _Right)
+    internal static unsafe std.cc* MoveAssignWideString(std.cc* this_ptr, std.cc* _Right)
     {
         // Self-assignment is skipped, because releasing this_ptr first would destroy the data
         // being moved.
         if (this_ptr != _Right)
         {
             biv(this_ptr, true, 0u);
-            ccp(this_ptr, _Right);
+            MoveWideString(this_ptr, _Right);
         }
 
         return this_ptr;
