@@ -226,7 +226,7 @@ namespace DataManagement.Common.Logging.Utils
                 // header.
                 bodyMessage.Content = LogClientHttpHeader.HttpHeader(logClientWcfMethodData.Id, DataManagement.Common.Messaging.MessageDispatchService.ProcessInfo.ProcName, DataManagement.Common.Messaging.MessageDispatchService.ProcessInfo.Machine);
 
-                MessageHeader typedHeader = bodyMessage.GetUntypedHeader("ClientLogProps", "ns");
+                MessageHeader typedHeader = bodyMessage.GetUntypedHeader(LogClientHttpHeader.LOG_CLIENT_HTTP_HEADER, LogServerHttpHeader.LOG_HTTP_HEADER_NAMESPACE);
 
                 request.Headers.Add(typedHeader);
 
@@ -280,14 +280,14 @@ namespace DataManagement.Common.Logging.Utils
                 logClientWcfMethodData.CallMethodSW.Stop();
                 logClientWcfMethodData.SetOutputProp("ReqMethodCall", TimeSpan.FromTicks(logClientWcfMethodData.CallMethodSW.Elapsed.Ticks));
 
-                MessageHeaders testHeaders = reply.Headers;
-                for (int i = 0; i < testHeaders.Count; ++i)
+                MessageHeaders replyHeaders = reply.Headers;
+                for (int i = 0; i < replyHeaders.Count; ++i)
                 {
                     // Only the first "ServerLogProps" header is used. If it cannot be parsed, no
                     // server timings are recorded.
-                    if (testHeaders[i].Name == "ServerLogProps")
+                    if (replyHeaders[i].Name == LogServerHttpHeader.LOG_SERVER_HTTP_HEADER)
                     {
-                        LogServerHttpHeader serverHeaderProps = LogServerHttpHeader.Parse(testHeaders.GetHeader<string>(i));
+                        LogServerHttpHeader serverHeaderProps = LogServerHttpHeader.Parse(replyHeaders.GetHeader<string>(i));
 
                         if (serverHeaderProps == null)
                         {

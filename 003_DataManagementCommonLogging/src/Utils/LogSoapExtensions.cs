@@ -300,7 +300,7 @@ namespace DataManagement.Common.Logging.Utils
                                                                                   TotalDurationSW.Elapsed.Ticks -
                                                                                   (DeserializationSW.Elapsed.Ticks +
                                                                                    CallMethodSW.Elapsed.Ticks));
-                        context.Response.AddHeader("ServerLogProps", httpServerLogHeaderValue);
+                        context.Response.AddHeader(LogServerHttpHeader.LOG_SERVER_HTTP_HEADER, httpServerLogHeaderValue);
                     }
 
                     SerializationSW.Start();
@@ -379,7 +379,7 @@ namespace DataManagement.Common.Logging.Utils
                         // header is optional, so the failure is ignored.
                         try
                         {
-                            currentContext.Response.AddHeader("ServerLogProps", header);
+                            currentContext.Response.AddHeader(LogServerHttpHeader.LOG_SERVER_HTTP_HEADER, header);
                         }
                         catch
                         {
@@ -768,7 +768,7 @@ namespace DataManagement.Common.Logging.Utils
                 if (httpWebRequest != null)
                     try
                     {
-                        httpWebRequest.Headers.Add("ClientLogProps", headerLogPropNameValPairs);
+                        httpWebRequest.Headers.Add(LogClientHttpHeader.LOG_CLIENT_HTTP_HEADER, headerLogPropNameValPairs);
                         contentLength = httpWebRequest.ContentLength;
                         added = true;
                     }
@@ -782,7 +782,7 @@ namespace DataManagement.Common.Logging.Utils
                     var request = ((WebServicesClientProtocol)objClient).RequestSoapContext.WebRequest;
                     if (request != null)
                     {
-                        request.Headers.Add("ClientLogProps", headerLogPropNameValPairs);
+                        request.Headers.Add(LogClientHttpHeader.LOG_CLIENT_HTTP_HEADER, headerLogPropNameValPairs);
                         contentLength = request.ContentLength;
                         added = true;
                     }
@@ -807,7 +807,7 @@ namespace DataManagement.Common.Logging.Utils
                 {
                     try
                     {
-                        serverLogHeader = LogServerHttpHeader.Parse(wr.Headers.Get("ServerLogProps"));
+                        serverLogHeader = LogServerHttpHeader.Parse(wr.Headers.Get(LogServerHttpHeader.LOG_SERVER_HTTP_HEADER));
 
                         var contentLengthHeader = wr.Headers["Content-Length"];
                         // The Content-Length header is used only when it parses as a number, and
@@ -850,7 +850,7 @@ namespace DataManagement.Common.Logging.Utils
                             if (soapWebResponse.Headers != null && !string.IsNullOrEmpty(soapWebResponse.Headers.Get("Transfer-Encoding")))
                                 binaryResponse = true;
 
-                            serverLogHeader = LogServerHttpHeader.Parse(soapWebResponse.Headers.Get("ServerLogProps"));
+                            serverLogHeader = LogServerHttpHeader.Parse(soapWebResponse.Headers.Get(LogServerHttpHeader.LOG_SERVER_HTTP_HEADER));
                         }
                     }
                 }

@@ -235,7 +235,7 @@ namespace DataManagement.Common.Logging.Utils
                         MessageHeaders headers = request.Headers;
                         for (int i = 0; i < headers.Count; i++)
                         {
-                            if (headers[i].Name == "ClientLogProps")
+                            if (headers[i].Name == LogClientHttpHeader.LOG_CLIENT_HTTP_HEADER)
                             {
                                 LogClientHttpHeader client_props = LogClientHttpHeader.Parse(headers.GetHeader<string>(i));
                                 if (client_props == null)
@@ -528,14 +528,14 @@ namespace DataManagement.Common.Logging.Utils
                     {
                         try
                         {
-                            httpContext.Response.AddHeader("ServerLogProps", server_props);
+                            httpContext.Response.AddHeader(LogServerHttpHeader.LOG_SERVER_HTTP_HEADER, server_props);
                         }
                         catch { }
                     }
                 }
                 else
                 {
-                    MessageHeader newHeader = new MessageHeader<string>() { Actor = "Anyone", Content = server_props }.GetUntypedHeader("ServerLogProps", "ns");
+                    MessageHeader newHeader = new MessageHeader<string>() { Actor = "Anyone", Content = server_props }.GetUntypedHeader(LogServerHttpHeader.LOG_SERVER_HTTP_HEADER, LogServerHttpHeader.LOG_HTTP_HEADER_NAMESPACE);
                     reply.Headers.Add(newHeader);
                 }
 
