@@ -57,11 +57,11 @@ namespace DataManagement.Common.Logging.TraceListener
             // listener that never traced fetches the service through the lazy getter, so closing
             // it tries to create the service first. When logging is disabled or creation
             // failed, it returns early and base.Close is skipped.
-            var MessageDispatchService = m_messageDispatchService ?? GetMessageDispatchService();
+            var messageDispatchService = m_messageDispatchService ?? GetMessageDispatchService();
 
-            if (MessageDispatchService == null) return;
+            if (messageDispatchService == null) return;
 
-            MessageDispatchService.Dispose();
+            messageDispatchService.Dispose();
 
             base.Close();
         }
@@ -91,131 +91,131 @@ namespace DataManagement.Common.Logging.TraceListener
         {
         
             // Part of Enterprise Library's Logging Source code.  Matched Public Method Signature.
-            var LogEntry = data as Microsoft.Practices.EnterpriseLibrary.Logging.LogEntry;
+            var logEntry = data as Microsoft.Practices.EnterpriseLibrary.Logging.LogEntry;
 
             // Data that is not an Enterprise Library LogEntry is ignored.
-            if (LogEntry == null) return;
+            if (logEntry == null) return;
 
             //
             // 1. Get Common Message Dispatcher
             //
-            var MessageDispatchService = GetMessageDispatchService();
+            var messageDispatchService = GetMessageDispatchService();
 
-            if (MessageDispatchService == null) return;
+            if (messageDispatchService == null) return;
 
-            string Category     = string.Empty;
-            string SubCategory  = string.Empty;
-            string Message      = LogEntry.Message;
+            string category     = string.Empty;
+            string subCategory  = string.Empty;
+            string message      = logEntry.Message;
 
-            var    MessageType      = DataManagement.Common.Messaging.MessageType.Instant;
+            var    messageType      = DataManagement.Common.Messaging.MessageType.Instant;
             // Gets a fresh id by default; it is replaced by the packed system data when that data
             // is present, so Begin and End entries can be matched.
-            var    MessageId        = Guid.NewGuid();
-            Guid?  MessageParentId  = null;
+            var    messageId        = Guid.NewGuid();
+            Guid?  messageParentId  = null;
 
-            var    MessageTimeStamp = LogEntry.TimeStamp ;
+            var    messageTimeStamp = logEntry.TimeStamp ;
 
-            MessageDispatchService.ThreadInfo MessageThreadInfo = null;
-            MessageDispatchService.ThreadInfo ParentThreadInfo  = null;
+            MessageDispatchService.ThreadInfo messageThreadInfo = null;
+            MessageDispatchService.ThreadInfo parentThreadInfo  = null;
 
             //
             // Unwind the LogEntities to obtain a message category.  Use only one for now, as we don't have the internal structure
             // to plumb in this information; but is isn't feasibly hard to do so.
             //
-            if (LogEntry.Categories != null && LogEntry.Categories.Count > 0)
+            if (logEntry.Categories != null && logEntry.Categories.Count > 0)
             {
                 // Only the first category is used. Categories is a set, so which element comes
                 // first is not guaranteed when there are several.
-                var Enumerator = LogEntry.Categories.GetEnumerator();
+                var enumerator = logEntry.Categories.GetEnumerator();
 
-                Enumerator.MoveNext();
+                enumerator.MoveNext();
 
-                Category  = Enumerator.Current;
+                category  = enumerator.Current;
             }
 
-            IDictionary<string, object> PropertiesRef = LogEntry.ExtendedProperties;
+            IDictionary<string, object> propertiesRef = logEntry.ExtendedProperties;
 
             //
             // Deep down inside we packed LogMessageSystemData that diagramate properties for our messaging services.  We stored this object serialized
             // into Logging's ExtendedProperties. So when a layer up the CategorySource and Category fields are used to differentiate message padigm;
             // underneath we interpret this packed object to determine what paradigm we have.
             //
-            bool FlushMessage = false;
+            bool flushMessage = false;
             // Stays at -1 when the flush property has no value or its value does not parse as an
             // int, and -1 is what gets passed to FlushDispatchQueue.
-            int  BroadCastCount = -1;
+            int  broadcastCount = -1;
 
-            if (LogEntry.ExtendedProperties != null &&
-                LogEntry.ExtendedProperties.Count > 0 && LogEntry.ExtendedProperties.ContainsKey("LogMessageSystemData"))  
+            if (logEntry.ExtendedProperties != null &&
+                logEntry.ExtendedProperties.Count > 0 && logEntry.ExtendedProperties.ContainsKey("LogMessageSystemData"))  
             {
-                var LogMessageSystemData         = LogEntry.ExtendedProperties["LogMessageSystemData"] as PropertyValueObject;
+                var logMessageSystemData         = logEntry.ExtendedProperties["LogMessageSystemData"] as PropertyValueObject;
 
-                var LogMessageSystemDataObject = (LogMessageSystemData != null) ? LogMessageSystemData.Object as Logger.LogMessageSystemData : null;
+                var logMessageSystemDataObject = (logMessageSystemData != null) ? logMessageSystemData.Object as Logger.LogMessageSystemData : null;
 
-                if (LogMessageSystemDataObject != null)
+                if (logMessageSystemDataObject != null)
                 {
-                    MessageId       = LogMessageSystemDataObject.MessageId;
-                    MessageParentId = LogMessageSystemDataObject.ParentMessageId;
-                    SubCategory     = LogMessageSystemDataObject.SubCategory;
-                    MessageType     = LogMessageSystemDataObject.MessageType;
+                    messageId       = logMessageSystemDataObject.MessageId;
+                    messageParentId = logMessageSystemDataObject.ParentMessageId;
+                    subCategory     = logMessageSystemDataObject.SubCategory;
+                    messageType     = logMessageSystemDataObject.MessageType;
 
                     // Thread info is built only for a positive managed thread id that has an
                     // instance id, otherwise it is left null.
-                    if (LogMessageSystemDataObject.ManagedThreadId  > 0 && LogMessageSystemDataObject.ManagedThreadInstId != null)
+                    if (logMessageSystemDataObject.ManagedThreadId  > 0 && logMessageSystemDataObject.ManagedThreadInstId != null)
                     {
-                        MessageThreadInfo = new MessageDispatchService.ThreadInfo(LogMessageSystemDataObject.ManagedThreadId, LogMessageSystemDataObject.ManagedThreadInstId.Value, LogMessageSystemDataObject.ManagedThreadDesc, Logger.UserInterfaceThread);
+                        messageThreadInfo = new MessageDispatchService.ThreadInfo(logMessageSystemDataObject.ManagedThreadId, logMessageSystemDataObject.ManagedThreadInstId.Value, logMessageSystemDataObject.ManagedThreadDesc, Logger.UserInterfaceThread);
                     }
 
-                    if (LogMessageSystemDataObject.ManagedParentThreadId > 0 && LogMessageSystemDataObject.ManagedParentThreadInstId != null)
+                    if (logMessageSystemDataObject.ManagedParentThreadId > 0 && logMessageSystemDataObject.ManagedParentThreadInstId != null)
                     {
-                        ParentThreadInfo = new MessageDispatchService.ThreadInfo(LogMessageSystemDataObject.ManagedParentThreadId, LogMessageSystemDataObject.ManagedParentThreadInstId.Value, LogMessageSystemDataObject.ManagedParentThreadDesc, Logger.UserInterfaceThread);
+                        parentThreadInfo = new MessageDispatchService.ThreadInfo(logMessageSystemDataObject.ManagedParentThreadId, logMessageSystemDataObject.ManagedParentThreadInstId.Value, logMessageSystemDataObject.ManagedParentThreadDesc, Logger.UserInterfaceThread);
                     }
                 }
 
                 // Copies the properties before removing the internal entry, so the caller's
                 // LogEntry.ExtendedProperties is left unchanged.
-                PropertiesRef = new Dictionary<string, object>(LogEntry.ExtendedProperties);
+                propertiesRef = new Dictionary<string, object>(logEntry.ExtendedProperties);
 
-                PropertiesRef.Remove("LogMessageSystemData") ;
+                propertiesRef.Remove("LogMessageSystemData") ;
 
-                object PropertyValue = null;
+                object propertyValue = null;
 
                 // Just having the flush key present turns the entry into a flush request, whatever
                 // its value, and a flush request sends no message.
-                FlushMessage = PropertiesRef.TryGetValue(Logger.Constants.LoggingInfoProperty_FlushDispatchQueue, out PropertyValue);
+                flushMessage = propertiesRef.TryGetValue(Logger.Constants.LoggingInfoProperty_FlushDispatchQueue, out propertyValue);
 
-                if (FlushMessage)
+                if (flushMessage)
                 {
-                    if (PropertyValue != null) int.TryParse(PropertyValue.ToString(), out BroadCastCount);
+                    if (propertyValue != null) int.TryParse(propertyValue.ToString(), out broadcastCount);
                 }
             }
 
             //
             // 2. Redirect Enterprise Trace thru to the Message Service we have instantiated above.
             //
-            if (FlushMessage)
+            if (flushMessage)
             {
-                MessageDispatchService.FlushDispatchQueue(BroadCastCount);
+                messageDispatchService.FlushDispatchQueue(broadcastCount);
                 return ;
             }
 
-            switch (MessageType)
+            switch (messageType)
             {
                 case DataManagement.Common.Messaging.MessageType.Instant :
-                    MessageDispatchService.SendMessage(MessageParentId, Category, SubCategory, Message, LogEntry.Priority, LogEntry.Severity, MessageTimeStamp , MessageThreadInfo , ParentThreadInfo, PropertiesRef ); 
+                    messageDispatchService.SendMessage(messageParentId, category, subCategory, message, logEntry.Priority, logEntry.Severity, messageTimeStamp , messageThreadInfo , parentThreadInfo, propertiesRef ); 
                 break;
 
                 // InstantBegin and Begin both open a message under MessageId, so later entries can
                 // use it as their parent.
                 case  DataManagement.Common.Messaging.MessageType.InstantBegin :
                 case DataManagement.Common.Messaging.MessageType.Begin :
-                    MessageDispatchService.SendMessageBegin(MessageId, MessageParentId, Category, SubCategory, Message, LogEntry.Priority, LogEntry.Severity, MessageTimeStamp , MessageThreadInfo, ParentThreadInfo , PropertiesRef );
+                    messageDispatchService.SendMessageBegin(messageId, messageParentId, category, subCategory, message, logEntry.Priority, logEntry.Severity, messageTimeStamp , messageThreadInfo, parentThreadInfo , propertiesRef );
                 break;
 
                 case DataManagement.Common.Messaging.MessageType.End :
                     // End sends no parent or thread info; the dispatch service has to match it to
                     // its Begin by MessageId alone.
-                    MessageDispatchService.SendMessageEnd(MessageId, Category, LogEntry.Severity , MessageTimeStamp , PropertiesRef ); 
+                    messageDispatchService.SendMessageEnd(messageId, category, logEntry.Severity , messageTimeStamp , propertiesRef ); 
                 break;
 
                 default :
@@ -268,12 +268,12 @@ namespace DataManagement.Common.Logging.TraceListener
                 // against a virtual memory mapped file.  This memory mapped files can be merged among multiple process in the same file system. 
                 // The processes can be somewhat hierachial where processesA kick off procesessB which each reference the same merged file system path.
                 //
-                Exception DispatchException  = null;
+                Exception dispatchException  = null;
 
-                MessageDispatchService.DispatchType? Dispatch = null;
+                MessageDispatchService.DispatchType? dispatch = null;
                      
-                String LogFileName     = String.Empty;
-                var    LogFileCreation = MessageDispatchService.OpenLogFileType.Default;
+                String logFileName     = String.Empty;
+                var    logFileCreation = MessageDispatchService.OpenLogFileType.Default;
 
                 try
                 {
@@ -281,7 +281,7 @@ namespace DataManagement.Common.Logging.TraceListener
                     {
                         if (Attributes.ContainsKey(Constants.DispatchDestination_CfgAttribute))
                         {
-                            Dispatch = (MessageDispatchService.DispatchType) Enum.Parse(typeof(MessageDispatchService.DispatchType), Attributes[Constants.DispatchDestination_CfgAttribute]);
+                            dispatch = (MessageDispatchService.DispatchType) Enum.Parse(typeof(MessageDispatchService.DispatchType), Attributes[Constants.DispatchDestination_CfgAttribute]);
                         } else {
                             // Missing or unparsable attributes are caught just below and logged
                             // instead of being thrown out of the trace call.
@@ -290,12 +290,12 @@ namespace DataManagement.Common.Logging.TraceListener
 
                         if (Attributes.ContainsKey(Constants.DispatchLogFileName_CfgAttribute))
                         {
-                            LogFileName = Attributes[Constants.DispatchLogFileName_CfgAttribute];
+                            logFileName = Attributes[Constants.DispatchLogFileName_CfgAttribute];
                         }
 
                         if (Attributes.ContainsKey(Constants.DispatchLogFileCreation_CfgAttribute))
                         {
-                            LogFileCreation = (MessageDispatchService.OpenLogFileType) Enum.Parse(typeof(MessageDispatchService.OpenLogFileType), Attributes[Constants.DispatchLogFileCreation_CfgAttribute]);
+                            logFileCreation = (MessageDispatchService.OpenLogFileType) Enum.Parse(typeof(MessageDispatchService.OpenLogFileType), Attributes[Constants.DispatchLogFileCreation_CfgAttribute]);
                         }
                     } else {
                         throw new Exception("MessageDispatchListener cannot find configuration Attributes.");
@@ -303,25 +303,25 @@ namespace DataManagement.Common.Logging.TraceListener
                 }    
                 catch (Exception exc)
                 {   
-                    DispatchException  = exc;
+                    dispatchException  = exc;
                 }
 
                 //
                 // Create an Common Message Service
                 // 
-                if (DispatchException == null)
+                if (dispatchException == null)
                 {
                     // Dispatch always has a value here, because any path that leaves it null
                     // throws before this point.
-                    m_messageDispatchService = MessageDispatchService.CreateDispatch(Logger.ServiceMachines, Logger.LogFile, Dispatch.Value, LogFileName, LogFileCreation, ref DispatchException);
+                    m_messageDispatchService = MessageDispatchService.CreateDispatch(Logger.ServiceMachines, Logger.LogFile, dispatch.Value, logFileName, logFileCreation, ref dispatchException);
                 }
 
-                if (DispatchException != null)
+                if (dispatchException != null)
                 {
                     // This error is logged through the Logger while inside listener setup. Because
                     // the initialized flag is already set, the nested call returns null rather
                     // than recursing.
-                    Logger.LogMessage("DataManagement.Common.Logging", GetType().Name, DispatchException.ToString(), TraceEventType.Error, 1, null, null); 
+                    Logger.LogMessage("DataManagement.Common.Logging", GetType().Name, dispatchException.ToString(), TraceEventType.Error, 1, null, null); 
                 }
             }
 
