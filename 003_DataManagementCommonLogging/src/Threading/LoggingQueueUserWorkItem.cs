@@ -50,47 +50,47 @@ namespace DataManagement.Common.Logging.Threading
 
             // The parent id and thread info are captured here on the queuing thread, because the
             // pool thread runs with an empty message stack of its own.
-            var LocalState = new CallbackData();
+            var localState = new CallbackData();
 
             // A null description falls back to the class name, so the thread info always carries a
             // label.
-            LocalState.Description = (description == null) ? typeof(LoggingQueueUserWorkItem).Name : description;
-            LocalState.ParentMessageId = CurrentThread_LogMessageStack.Parent();
-            LocalState.ParentThreadInfo = CurrentThread_ParentAndCurrentThreadInfo.Get();
-            LocalState.WaitCallback = callBack;
-            LocalState.State = state;
+            localState.Description = (description == null) ? typeof(LoggingQueueUserWorkItem).Name : description;
+            localState.ParentMessageId = CurrentThread_LogMessageStack.Parent();
+            localState.ParentThreadInfo = CurrentThread_ParentAndCurrentThreadInfo.Get();
+            localState.WaitCallback = callBack;
+            localState.State = state;
 
             // The wrapper callback gets the captured state, not the caller's state; the caller's
             // state is handed on inside CallbackData.
-            return ThreadPool.QueueUserWorkItem(new WaitCallback(_InternalNewThreadCallback), LocalState);
+            return ThreadPool.QueueUserWorkItem(new WaitCallback(_InternalNewThreadCallback), localState);
         }
 
         private static void _InternalNewThreadCallback(object obj)
         {
-            var LocalData         = obj as CallbackData;
+            var localData         = obj as CallbackData;
 
             // With no parent thread info, Set gets null, so the pool thread is still labelled with
             // the description but has no parent link.
-            var ThreadingThreadInfo = (LocalData.ParentThreadInfo == null) ? null : LocalData.ParentThreadInfo.Current;
+            var parentThreadInfo = (localData.ParentThreadInfo == null) ? null : localData.ParentThreadInfo.Current;
 
-            CurrentThread_ParentAndCurrentThreadInfo.Set(ThreadingThreadInfo, LocalData.Description);
+            CurrentThread_ParentAndCurrentThreadInfo.Set(parentThreadInfo, localData.Description);
 
             // The parent id is pushed before the user callback runs, so every message the callback
             // logs is grouped under the queuing thread's context.
-            if (LocalData.ParentMessageId.HasValue)
+            if (localData.ParentMessageId.HasValue)
             {
-                CurrentThread_LogMessageStack.Add(LocalData.ParentMessageId.Value);
+                CurrentThread_LogMessageStack.Add(localData.ParentMessageId.Value);
             }
 
             // The pushed id and the thread info are taken off again once the callback returns or
             // throws, so later work on this pool thread does not log under them.
             try
             {
-                LocalData.WaitCallback(LocalData.State);
+                localData.WaitCallback(localData.State);
             }
             finally
             {
-                CurrentThread_LogMessageStack.Remove(LocalData.ParentMessageId);
+                CurrentThread_LogMessageStack.Remove(localData.ParentMessageId);
                 CurrentThread_ParentAndCurrentThreadInfo.Clear();
             }
         }
