@@ -21,10 +21,10 @@ namespace DataManagement.Common.Logging.Utils
         /// </summary>
         public static void PostProcessMessage( IMessage retMsg, PostProcessDelegate postProcessDelegate )
         {
-            PostProcessMessage_( retMsg, postProcessDelegate );
+            PostProcessMessageAsync( retMsg, postProcessDelegate );
         }
 
-        private static async Task PostProcessMessage_( IMessage retMsg, PostProcessDelegate postProcessDelegate )
+        private static async Task PostProcessMessageAsync( IMessage retMsg, PostProcessDelegate postProcessDelegate )
         {
             var outArgs = new Dictionary<string, object>();
 

@@ -71,10 +71,10 @@ namespace DataManagement.Common.Logging.Utils
         private void PreProcess(IMessage msg)
         {
             // Messages that are not method calls pass through with no pre-processing.
-            IMethodCallMessage methodMethodCall = msg as IMethodCallMessage;
-            if (methodMethodCall != null)
+            IMethodCallMessage methodCall = msg as IMethodCallMessage;
+            if (methodCall != null)
             {
-                foreach (MethodInterceptAttribute attr in _GetMethodInterceptAttributesOnMethod(methodMethodCall.MethodBase))
+                foreach (MethodInterceptAttribute attr in _GetMethodInterceptAttributesOnMethod(methodCall.MethodBase))
                 {
                     IPreProcessor preProcessor = attr.PreProcessor;
 

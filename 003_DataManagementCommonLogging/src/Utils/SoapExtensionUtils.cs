@@ -134,11 +134,11 @@ namespace DataManagement.Common.Logging.Utils
             int numOutArgs = message.MethodInfo.OutParameters.Length;
             if (numOutArgs > 0)
             {
-                Dictionary<string, object> argsInDict = new Dictionary<string, object>();
+                Dictionary<string, object> argsOutDict = new Dictionary<string, object>();
                 for (int i = 0; i < numOutArgs; i++)
-                    argsInDict.Add(message.MethodInfo.OutParameters[i].Name, message.GetOutParameterValue(i));
+                    argsOutDict.Add(message.MethodInfo.OutParameters[i].Name, message.GetOutParameterValue(i));
 
-                propVal = new PropertyValueObjectComposite(argsInDict);
+                propVal = new PropertyValueObjectComposite(argsOutDict);
             }
             return propVal;
         }
