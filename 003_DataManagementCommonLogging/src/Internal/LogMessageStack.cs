@@ -202,7 +202,7 @@ namespace DataManagement.Common.Logging.Internal
                 // the parent can change the context.
                 while (m_logMessIds.Count > 0)
                 {
-                    LogData parentData = (LogData)m_logMessIds.Peek();
+                    LogData parentData = m_logMessIds.Peek();
                     if (!parentData.Deleted)
                     {
                         parentId = parentData.Id;
