@@ -48,24 +48,24 @@ namespace DWFGenerator
                     return (PublishResult)(-1L);
                 }
 
-                ApplicationAddIns AppAddIns = objInventor.ApplicationAddIns;
+                ApplicationAddIns appAddIns = objInventor.ApplicationAddIns;
 
                 // The publisher is looked up by a fixed add-in class id. Activation is needed
                 // before the add-in can be cast to a translator and used.
-                ApplicationAddIn OneAddin = (ApplicationAddIn)AppAddIns.get_ItemById("{0AC6FD95-2F4D-42CE-8BE0-8AEA580399E4}");
-                if ((OneAddin != null) && (!OneAddin.Activated))
+                ApplicationAddIn oneAddIn = (ApplicationAddIn)appAddIns.get_ItemById("{0AC6FD95-2F4D-42CE-8BE0-8AEA580399E4}");
+                if ((oneAddIn != null) && (!oneAddIn.Activated))
                 {
-                    OneAddin.Activate();
+                    oneAddIn.Activate();
                 }
 
                 // This check runs after the activation attempt, so a null add-in never reaches the
                 // translator cast below.
-                if (OneAddin == null)
+                if (oneAddIn == null)
                 {
                     return (PublishResult)1L;
                 }
 
-                TranslatorAddIn oTranslator = (TranslatorAddIn)OneAddin;
+                TranslatorAddIn oTranslator = (TranslatorAddIn)oneAddIn;
 
                 TranslationContext oContext = objInventor.TransientObjects.CreateTranslationContext();
                 DataMedium oDataMedium = objInventor.TransientObjects.CreateDataMedium();
@@ -574,49 +574,49 @@ namespace DWFGenerator
         /// <param name="docType"></param>
         /// <param name="objInventor"></param>
         /// <param name="objDoc"></param>
-        /// <param name="OptionSetting"></param>
+        /// <param name="optionSetting"></param>
         private long SetCommonOtherOptions(ref NameValueMap oOptions,
                                         DocumentTypeEnum docType,
                                         Application objInventor,
                                         Document objDoc,
-                                        InvOption_3D OptionSetting)
+                                        InvOption_3D optionSetting)
         {
             long nRetVal = -1L;
-            if (null == OptionSetting)
+            if (null == optionSetting)
             {
                 return 256L;
             }
 
-            oOptions.set_Value("Publish_Mode", OptionSetting.PublishMode);
-            oOptions.set_Value("Password_Protect", OptionSetting.PasswordProtect);
-            oOptions.set_Value("Password", OptionSetting.Password);
+            oOptions.set_Value("Publish_Mode", optionSetting.PublishMode);
+            oOptions.set_Value("Password_Protect", optionSetting.PasswordProtect);
+            oOptions.set_Value("Password", optionSetting.Password);
 
-            oOptions.set_Value("Publish_Component_Props", OptionSetting.ComponentProperties);
-            oOptions.set_Value("Publish_Mass_Props", OptionSetting.MassProperties);
+            oOptions.set_Value("Publish_Component_Props", optionSetting.ComponentProperties);
+            oOptions.set_Value("Publish_Mass_Props", optionSetting.MassProperties);
 
             //common options
-            oOptions.set_Value("Enable_Measure", OptionSetting.EnableMeasure);
-            oOptions.set_Value("Enable_Printing", OptionSetting.EnablePrint);
-            oOptions.set_Value("Enable_Markups", OptionSetting.EnableMarkUps);
-            oOptions.set_Value("Enable_Markup_Edits", OptionSetting.EnableMarkUpEdit);
-            oOptions.set_Value("BOM_Structured", OptionSetting.BOMStructure);
-            oOptions.set_Value("BOM_Parts_Only", OptionSetting.BOMPartsOnly);
-            oOptions.set_Value("Launch_Viewer", OptionSetting.DisplayInViewer);
-            oOptions.set_Value("Include_Empty_Properties", OptionSetting.IncludeBlankProperties);
+            oOptions.set_Value("Enable_Measure", optionSetting.EnableMeasure);
+            oOptions.set_Value("Enable_Printing", optionSetting.EnablePrint);
+            oOptions.set_Value("Enable_Markups", optionSetting.EnableMarkUps);
+            oOptions.set_Value("Enable_Markup_Edits", optionSetting.EnableMarkUpEdit);
+            oOptions.set_Value("BOM_Structured", optionSetting.BOMStructure);
+            oOptions.set_Value("BOM_Parts_Only", optionSetting.BOMPartsOnly);
+            oOptions.set_Value("Launch_Viewer", optionSetting.DisplayInViewer);
+            oOptions.set_Value("Include_Empty_Properties", optionSetting.IncludeBlankProperties);
 
             // sheet metal
-            oOptions.set_Value("Sheet_Metal_Flat_Pattern", OptionSetting.SheetMetalFlatPattern);
-            oOptions.set_Value("Sheet_Metal_Style_Information", OptionSetting.SheetMetalStyleInformation);
+            oOptions.set_Value("Sheet_Metal_Flat_Pattern", optionSetting.SheetMetalFlatPattern);
+            oOptions.set_Value("Sheet_Metal_Style_Information", optionSetting.SheetMetalStyleInformation);
 
             // Written as a fixed true, independent of the option set.
             oOptions.set_Value("Sheet_Metal_Part", true);
 
             // weldment
-            oOptions.set_Value("Weldment_Preparation", OptionSetting.WeldmentPreparation);
-            oOptions.set_Value("Weldment_Symbol", OptionSetting.WeldmentSymbols);
+            oOptions.set_Value("Weldment_Preparation", optionSetting.WeldmentPreparation);
+            oOptions.set_Value("Weldment_Symbol", optionSetting.WeldmentSymbols);
 
             #region work with part/assembly
-            oOptions.set_Value("Enable_Large_Assembly_Mode", OptionSetting.LargeAssemblyMode);
+            oOptions.set_Value("Enable_Large_Assembly_Mode", optionSetting.LargeAssemblyMode);
 
             if (DocumentTypeEnum.kPartDocumentObject == docType)
             {
@@ -625,7 +625,7 @@ namespace DWFGenerator
                 {
                     if (pPartDoc.ComponentDefinition.IsiPartFactory)
                     {
-                        nRetVal = this.Set_iParts(ref oOptions, objInventor, pPartDoc, OptionSetting.IncludeAllMembers);
+                        nRetVal = this.Set_iParts(ref oOptions, objInventor, pPartDoc, optionSetting.IncludeAllMembers);
                     }
                 }
             }
@@ -638,7 +638,7 @@ namespace DWFGenerator
                     // include other design views
                     NameValueMap oDVPairs = objInventor.TransientObjects.CreateNameValueMap();
 
-                    if (OptionSetting.IncludeDesignViews)
+                    if (optionSetting.IncludeDesignViews)
                     {
                         DesignViewRepresentations oDVRs = pAssemblyDoc.ComponentDefinition.RepresentationsManager.DesignViewRepresentations;
                         // Representation collections are 1-based. Keys use the collection index,
@@ -652,15 +652,15 @@ namespace DWFGenerator
                             {
                                 NameValueMap pDVR_P = objInventor.TransientObjects.CreateNameValueMap();
                                 pDVR_P.Add("Name", pDVR.Name);
-                                string DVNAME = "Design_View" + i.ToString("D");
-                                oDVPairs.set_Value(DVNAME, pDVR_P);
+                                string dvName = "Design_View" + i.ToString("D");
+                                oDVPairs.set_Value(dvName, pDVR_P);
                             }
                         }
                     }
                     oOptions.set_Value("Design_Views", oDVPairs);
 
                     NameValueMap oRPs = objInventor.TransientObjects.CreateNameValueMap();
-                    if (OptionSetting.IncludePositionalReps)
+                    if (optionSetting.IncludePositionalReps)
                     {
                         PositionalRepresentations oPRs = pAssemblyDoc.ComponentDefinition.RepresentationsManager.PositionalRepresentations;
                         // Positional representations are listed only when there is more than one.
@@ -672,8 +672,8 @@ namespace DWFGenerator
                                 PositionalRepresentation pPR = oPRs[i];
                                 NameValueMap pPR_P = objInventor.TransientObjects.CreateNameValueMap();
                                 pPR_P.Add("Name", pPR.Name);
-                                string RPNAME = "Positional_Representation" + i.ToString("D");
-                                oRPs.set_Value(RPNAME, pPR_P);
+                                string rpName = "Positional_Representation" + i.ToString("D");
+                                oRPs.set_Value(rpName, pPR_P);
                             }
                         }
                     }
@@ -681,7 +681,7 @@ namespace DWFGenerator
 
                     if (pAssemblyDoc.ComponentDefinition.IsiAssemblyFactory)
                     {
-                        nRetVal = this.Set_iAssemblies(ref oOptions, objInventor, pAssemblyDoc, OptionSetting.IncludeAllMembers);
+                        nRetVal = this.Set_iAssemblies(ref oOptions, objInventor, pAssemblyDoc, optionSetting.IncludeAllMembers);
                     }
                 }//end of if (pAssemblyDoc != null)
             }//end of if (kAssemblyDocumentObject == docType)
@@ -690,7 +690,7 @@ namespace DWFGenerator
             #region animations
             if (DocumentTypeEnum.kPresentationDocumentObject == docType)
             {
-                if (OptionSetting.IncludeAnimations == true)
+                if (optionSetting.IncludeAnimations == true)
                 {
                     PresentationDocument pPresentationDoc = objDoc as PresentationDocument;
                     PresentationExplodedViews pPresExplodeViews = pPresentationDoc.PresentationExplodedViews;
@@ -712,13 +712,13 @@ namespace DWFGenerator
             }
             // Set for every document type. The Presentations list is added only for presentations
             // that have exploded views.
-            oOptions.set_Value("Animations", OptionSetting.IncludeAnimations);
+            oOptions.set_Value("Animations", optionSetting.IncludeAnimations);
             #endregion animations
 
             //common options cont'ed
-            oOptions.set_Value("Facet_Quality", OptionSetting.FacetQuality);
-            oOptions.set_Value("Publish_Screenshot", OptionSetting.PublishScreenshot);
-            oOptions.set_Value("Screenshot_DPI", OptionSetting.ScreenshotDPI);
+            oOptions.set_Value("Facet_Quality", optionSetting.FacetQuality);
+            oOptions.set_Value("Publish_Screenshot", optionSetting.PublishScreenshot);
+            oOptions.set_Value("Screenshot_DPI", optionSetting.ScreenshotDPI);
 
             nRetVal = 128L;
             return nRetVal;
@@ -728,43 +728,43 @@ namespace DWFGenerator
         /// 设置绘图DWF文件的发布参数
         /// </summary>
         /// <param name="oOptions"></param>
-        /// <param name="OptionSetting"></param>
+        /// <param name="optionSetting"></param>
         private long SetCommonDrawingOptions(ref NameValueMap oOptions,
-                                            InvOption_2D OptionSetting)
+                                            InvOption_2D optionSetting)
         {
             long nRetVal = -1L;
 
-            if (null == OptionSetting)
+            if (null == optionSetting)
             {
                 return 256L;
             }
 
-            oOptions.set_Value("Publish_Mode", OptionSetting.PublishMode);
-            oOptions.set_Value("Publish_All_Sheets", OptionSetting.AllSheets);
-            oOptions.set_Value("Publish_3D_Models", OptionSetting.Include3DModel);
-            oOptions.set_Value("Password_Protect", OptionSetting.PasswordProtect);
-            oOptions.set_Value("Password", OptionSetting.Password);
-            oOptions.set_Value("Enable_Measure", OptionSetting.EnableMeasure);
-            oOptions.set_Value("Enable_Printing", OptionSetting.EnablePrint);
-            oOptions.set_Value("Launch_Viewer", OptionSetting.DisplayInViewer);
-            oOptions.set_Value("Include_Empty_Properties", OptionSetting.IncludeBlankProperties);
-            oOptions.set_Value("Enable_Markups", OptionSetting.EnableMarkUps);
-            oOptions.set_Value("Enable_Markup_Edits", OptionSetting.EnableMarkUpEdit);
+            oOptions.set_Value("Publish_Mode", optionSetting.PublishMode);
+            oOptions.set_Value("Publish_All_Sheets", optionSetting.AllSheets);
+            oOptions.set_Value("Publish_3D_Models", optionSetting.Include3DModel);
+            oOptions.set_Value("Password_Protect", optionSetting.PasswordProtect);
+            oOptions.set_Value("Password", optionSetting.Password);
+            oOptions.set_Value("Enable_Measure", optionSetting.EnableMeasure);
+            oOptions.set_Value("Enable_Printing", optionSetting.EnablePrint);
+            oOptions.set_Value("Launch_Viewer", optionSetting.DisplayInViewer);
+            oOptions.set_Value("Include_Empty_Properties", optionSetting.IncludeBlankProperties);
+            oOptions.set_Value("Enable_Markups", optionSetting.EnableMarkUps);
+            oOptions.set_Value("Enable_Markup_Edits", optionSetting.EnableMarkUpEdit);
 
             oOptions.set_Value("BOM_Structured", false);
             oOptions.set_Value("BOM_Parts_Only", false);
 
             oOptions.set_Value("Enable_Large_Assembly_Mode", false);
 
-            oOptions.set_Value("Override_Sheet_Color", OptionSetting.OverrideSheetColor);
-            int nRed = OptionSetting.SheetColorRed;
-            int nGreen = OptionSetting.SheetColorGreen;
-            int nBlue = OptionSetting.SheetColorBlue;
+            oOptions.set_Value("Override_Sheet_Color", optionSetting.OverrideSheetColor);
+            int nRed = optionSetting.SheetColorRed;
+            int nGreen = optionSetting.SheetColorGreen;
+            int nBlue = optionSetting.SheetColorBlue;
             // Packs the colour as 0x00BBGGRR. For example, red 255, green 128, blue 0 gives 255 |
             // 32768 = 33023.
             int nColor = nRed | (nGreen << 8) | (nBlue << 16);
             oOptions.set_Value("Sheet_Color", nColor);
-            oOptions.set_Value("Include_Sheet_Tables", OptionSetting.IncludeSheetTables);
+            oOptions.set_Value("Include_Sheet_Tables", optionSetting.IncludeSheetTables);
 
             nRetVal = 128L;
             return nRetVal;
@@ -795,16 +795,16 @@ namespace DWFGenerator
                 if (pRow != null)
                 {
                     string iPartMemName = pRow.MemberName;
-                    string MemberSerial = "Member1";
+                    string memberSerial = "Member1";
 
-                    NameValueMap POneiParts = oInventor.TransientObjects.CreateNameValueMap();
+                    NameValueMap pOneiParts = oInventor.TransientObjects.CreateNameValueMap();
 
                     NameValueMap pOneiPart = oInventor.TransientObjects.CreateNameValueMap();
                     pOneiPart.set_Value("Name", iPartMemName);
                     pOneiPart.set_Value("3DModel", true);
 
-                    POneiParts.set_Value(MemberSerial, pOneiPart);
-                    oOptions.set_Value("iParts", POneiParts);
+                    pOneiParts.set_Value(memberSerial, pOneiPart);
+                    oOptions.set_Value("iParts", pOneiParts);
                 }
                 else
                 {
@@ -837,7 +837,7 @@ namespace DWFGenerator
                 if (pRow != null)
                 {
                     string iAssemblyMemName = pRow.MemberName;
-                    string MemberSerial = "Member1";
+                    string memberSerial = "Member1";
 
                     NameValueMap pOneiAssemblies = oInventor.TransientObjects.CreateNameValueMap();
 
@@ -845,7 +845,7 @@ namespace DWFGenerator
                     pOneiAssembly.set_Value("Name", iAssemblyMemName);
                     pOneiAssembly.set_Value("3DModel", true);
 
-                    pOneiAssemblies.set_Value(MemberSerial, pOneiAssembly);
+                    pOneiAssemblies.set_Value(memberSerial, pOneiAssembly);
                     oOptions.set_Value("iAssemblies", pOneiAssemblies);
                 }
                 else
